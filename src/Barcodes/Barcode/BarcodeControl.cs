@@ -1,0 +1,809 @@
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Drawing.Design;
+using System.Windows.Forms;
+using Barcode;
+
+namespace Barcodes.Barcode
+{
+    /// <summary>
+    /// The toolbox icon is looked up as an embedded resource named "main.bmp" in the namespace of
+    /// BarcodeControl, so renaming or moving that resource drops the icon.
+    /// </summary>
+    [ToolboxBitmap(typeof(BarcodeControl), "main.bmp")]
+    public class BarcodeControl : Control, ISupportInitialize
+    {
+        /// <summary>
+        /// Every property, paint pass and export goes through this one generator, and GetBarcode()
+        /// is asked again on each access rather than being cached. Code that keeps an earlier
+        /// result can therefore hold an object the generator no longer returns, for example after
+        /// BarType changes.
+        /// </summary>
+        private readonly BarcodeGenerator barcodeAttrib;
+
+        /// <summary>
+        /// The generator is created before SetStyle. SetStyle can lead to repaints, and OnPaint
+        /// needs the generator to exist.
+        /// </summary>
+        public BarcodeControl()
+        {
+            this.barcodeAttrib = new BarcodeGenerator();
+            // Opaque means the control skips background erasing, so every pixel of the client area
+            // has to come from the barcode's own Draw call. ResizeRedraw repaints the whole
+            // control on resize, so the barcode is laid out again for the new size.
+            SetStyle(ControlStyles.Opaque | ControlStyles.ResizeRedraw, true);
+        }
+
+        /// <summary>
+        /// Nothing is deferred while the designer initialises the control, so each property it
+        /// assigns fires its event and invalidates at once.
+        /// </summary>
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
+        }
+        /// <summary>
+        /// The barcode is drawn over the full ClientRectangle with a final argument of 1. Base
+        /// painting runs afterwards, so Paint event handlers draw on top of the barcode.
+        /// </summary>
+        protected override void OnPaint(PaintEventArgs pe)
+        {
+            barcodeAttrib.GetBarcode().Draw(pe.Graphics, ClientRectangle, 1);
+            base.OnPaint(pe);
+        }
+        #region Barcodeevents
+        /***********************************************************
+        * DelegateBarcode Events
+        ***********************************************************/
+
+        [Localizable(false)]
+        [Category("Barcode")]
+        [Description("")]
+        [Browsable(true)]
+        public event EventHandler BarTextChanged;
+        /// <summary>
+        /// Every On...Changed method in this region copies the delegate to a local before the null
+        /// check. A handler removed on another thread between the check and the call then cannot
+        /// cause a null reference.
+        /// </summary>
+        protected virtual void OnBarTextChanged()
+        {
+            var handler = BarTextChanged;
+            if(handler != null)
+            {
+                handler(this, EventArgs.Empty);
+            }
+        }
+        [Localizable(false)]
+        [Category("Barcode")]
+        [Description("")]
+        [Browsable(true)]
+        public event EventHandler BarTypeChanged;
+        protected virtual void OnBarTypeChanged()
+        {
+            var handler = BarTypeChanged;
+            if(handler != null)
+            {
+                handler(this, EventArgs.Empty);
+            }
+        }
+        [Localizable(false)]
+        [Category("Barcode")]
+        [Description("")]
+        [Browsable(true)]
+        public event EventHandler OrientationChanged;
+        protected virtual void OnOrientationChanged()
+        {
+            var handler = OrientationChanged;
+            if(handler != null)
+            {
+                handler(this, EventArgs.Empty);
+            }
+        }
+        [Localizable(false)]
+        [Category("Barcode")]
+        [Description("")]
+        [Browsable(true)]
+        public event EventHandler BarAlignChanged;
+        protected virtual void OnBarAlignChanged()
+        {
+            var handler = BarAlignChanged;
+            if(handler != null)
+            {
+                handler(this, EventArgs.Empty);
+            }
+        }
+
+        [Localizable(false)]
+        [Category("Barcode")]
+        [Description("")]
+        [Browsable(true)]
+        public event EventHandler CalcCheckChanged;
+        protected virtual void OnCalcCheckChanged()
+        {
+            var handler = CalcCheckChanged;
+            if(handler != null)
+            {
+                handler(this, EventArgs.Empty);
+            }
+        }
+        [Localizable(false)]
+        [Category("Barcode")]
+        [Description("")]
+        [Browsable(true)]
+        public event EventHandler Code128CharSetChanged;
+        protected virtual void OnCode128CharSetChanged()
+        {
+            var handler = Code128CharSetChanged;
+            if(handler != null)
+            {
+                handler(this, EventArgs.Empty);
+            }
+        }
+        [Localizable(false)]
+        [Category("Barcode")]
+        [Description("")]
+        [Browsable(true)]
+        public event EventHandler TextColorChanged;
+        protected virtual void OnTextColorChanged()
+        {
+            var handler = TextColorChanged;
+            if(handler != null)
+            {
+                handler(this, EventArgs.Empty);
+            }
+        }
+        [Localizable(false)]
+        [Category("Barcode")]
+        [Description("")]
+        [Browsable(true)]
+        public event EventHandler TransparentChanged;
+        protected virtual void OnTransparentChanged()
+        {
+            var handler = TransparentChanged;
+            if(handler != null)
+            {
+                handler(this, EventArgs.Empty);
+            }
+        }
+        [Localizable(false)]
+        [Category("Barcode")]
+        [Description("")]
+        [Browsable(true)]
+        public event EventHandler TextAlignChanged;
+        protected virtual void OnTextAlignChanged()
+        {
+            var handler = TextAlignChanged;
+            if(handler != null)
+            {
+                handler(this, EventArgs.Empty);
+            }
+        }
+        [Localizable(false)]
+        [Category("Barcode")]
+        [Description("")]
+        [Browsable(true)]
+        public event EventHandler ShowCheckChanged;
+        protected virtual void OnShowCheckChanged()
+        {
+            var handler = ShowCheckChanged;
+            if(handler != null)
+            {
+                handler(this, EventArgs.Empty);
+            }
+        }
+        [Localizable(false)]
+        [Category("Barcode")]
+        [Description("")]
+        [Browsable(true)]
+        public event EventHandler ShowGuardChanged;
+        protected virtual void OnShowGuardChanged()
+        {
+            var handler = ShowGuardChanged;
+            if(handler != null)
+            {
+                handler(this, EventArgs.Empty);
+            }
+        }
+        [Localizable(false)]
+        [Category("Barcode")]
+        [Description("")]
+        [Browsable(true)]
+        public event EventHandler ShowStStChanged;
+        protected virtual void OnShowStStChanged()
+        {
+            var handler = ShowStStChanged;
+            if(handler != null)
+            {
+                handler(this, EventArgs.Empty);
+            }
+        }
+        [Localizable(false)]
+        [Category("Barcode")]
+        [Description("")]
+        [Browsable(true)]
+        public event EventHandler ShowTextChanged;
+        protected virtual void OnShowTextChanged()
+        {
+            var handler = ShowTextChanged;
+            if(handler != null)
+            {
+                handler(this, EventArgs.Empty);
+            }
+        }
+        [Localizable(false)]
+        [Category("Barcode")]
+        [Description("")]
+        [Browsable(true)]
+        public event EventHandler TextBottomTopChanged;
+        protected virtual void OnTextBottomTopChanged()
+        {
+            var handler = TextBottomTopChanged;
+            if(handler != null)
+            {
+                handler(this, EventArgs.Empty);
+            }
+        }
+        [Localizable(false)]
+        [Category("Barcode")]
+        [Description("")]
+        [Browsable(true)]
+        public event EventHandler TxtFullIndentsChanged;
+        protected virtual void OnTxtFullIndentsChanged()
+        {
+            var handler = TxtFullIndentsChanged;
+            if(handler != null)
+            {
+                handler(this, EventArgs.Empty);
+            }
+        }
+        [Localizable(false)]
+        [Category("Barcode")]
+        [Description("")]
+        [Browsable(true)]
+        public event EventHandler ShowQuietZoneChanged;
+        protected virtual void OnShowQuietZoneChanged()
+        {
+            var handler = ShowQuietZoneChanged;
+            if(handler != null)
+            {
+                handler(this, EventArgs.Empty);
+            }
+        }
+        [Localizable(false)]
+        [Category("Barcode")]
+        [Description("")]
+        [Browsable(true)]
+        public event EventHandler NonPrintingToTxtChanged;
+        protected virtual void OnNonPrintingToTxtChanged()
+        {
+            var handler = NonPrintingToTxtChanged;
+            if(handler != null)
+            {
+                handler(this, EventArgs.Empty);
+            }
+        }
+        [Localizable(false)]
+        [Category("Barcode")]
+        [Description("")]
+        [Browsable(true)]
+        public event EventHandler JPEGQualityChanged;
+        protected virtual void OnJpegQualityChanged()
+        {
+            var handler = JPEGQualityChanged;
+            if(handler != null)
+            {
+                handler(this, EventArgs.Empty);
+            }
+        }
+        [Localizable(false)]
+        [Category("Barcode")]
+        [Description("")]
+        [Browsable(true)]
+        public event EventHandler BarWidthReductionChanged;
+        protected virtual void OnBarWidthReductionChanged()
+        {
+            var handler = BarWidthReductionChanged;
+            if(handler != null)
+            {
+                handler(this, EventArgs.Empty);
+            }
+        }
+        [Localizable(false)]
+        [Category("Barcode")]
+        [Description("")]
+        [Browsable(true)]
+        public event EventHandler Wide2NarrowRatioChanged;
+        protected virtual void OnWide2NarrowRatioChanged()
+        {
+            var handler = Wide2NarrowRatioChanged;
+            if(handler != null)
+            {
+                handler(this, EventArgs.Empty);
+            }
+        }
+        #endregion
+
+        #region Barcodeproperties
+        /***********************************************************
+        * DelegateBarcode properties
+        ***********************************************************/
+
+        [Localizable(false)]
+        [Category("Barcode")]
+        [Description("")]
+        [Browsable(true)]
+        public string BarText
+        {
+            // The getter and setter both read the barcode object that the generator currently
+            // holds.
+            get { return barcodeAttrib.GetBarcode().BarText; }
+            set
+            {
+                if(barcodeAttrib.GetBarcode().BarText != value)
+                {
+                    // The event is raised before the new value is stored, so handlers reading
+                    // BarText still see the old text. The same order holds in every setter that
+                    // raises an event. Assigning an equal value raises nothing and does not
+                    // repaint.
+                    OnBarTextChanged();
+                    barcodeAttrib.GetBarcode().BarText = value; Invalidate();
+                }
+            }
+        }
+
+        [Localizable(false)]
+        [Category("Barcode")]
+        [Description("")]
+        [Browsable(true)]
+        public BarcodeTypes BarType
+        {
+            get { return barcodeAttrib.GetBarcode().BarType; }
+            set
+            {
+                if(barcodeAttrib.GetBarcode().BarType != value)
+                {
+                    OnBarTypeChanged();
+                    // Unlike the other setters, this one assigns to the generator rather than to
+                    // the object GetBarcode() returns. Later GetBarcode() calls, including the
+                    // getter, reflect whatever the generator does with the new type.
+                    barcodeAttrib.BarType = value; Invalidate();
+                }
+            }
+        }
+
+        [Localizable(false)]
+        [Category("Barcode")]
+        [Description("")]
+        [Browsable(true)]
+        public Orientations Orientation
+        {
+            get { return barcodeAttrib.GetBarcode().Orientation; }
+            set
+            {
+                if(barcodeAttrib.GetBarcode().Orientation != value)
+                {
+                    OnOrientationChanged();
+                    // Handlers of OrientationChanged run before this assignment, so they read the
+                    // previous orientation.
+                    barcodeAttrib.GetBarcode().Orientation = value ; Invalidate();
+                }
+            }
+        }
+
+        [Localizable(false)]
+        [Category("Barcode")]
+        [Description("")]
+        [Browsable(true)]
+        public BarAlignment BarAlign
+        {
+            get { return barcodeAttrib.GetBarcode().BarAlign; }
+            set
+            {
+                if(barcodeAttrib.GetBarcode().BarAlign != value)
+                {
+                    OnBarAlignChanged();
+                    barcodeAttrib.GetBarcode().BarAlign = value; Invalidate();
+                }
+            }
+        }
+
+        [Localizable(false)]
+        [Category("Barcode")]
+        [Description("")]
+        [Browsable(true)]
+        public bool CalcCheck
+        {
+            get { return barcodeAttrib.GetBarcode().CalcCheck; }
+            set
+            {
+                if(barcodeAttrib.GetBarcode().CalcCheck != value)
+                {
+                    OnCalcCheckChanged();
+                    barcodeAttrib.GetBarcode().CalcCheck = value; Invalidate();
+                }
+            }
+        }
+
+        [Localizable(false)]
+        [Category("Barcode")]
+        [Description("")]
+        [Browsable(true)]
+        public Code128CharSets Code128CharSet
+        {
+            get { return barcodeAttrib.GetBarcode().Code128CharSet; }
+            set
+            {
+                if(barcodeAttrib.GetBarcode().Code128CharSet != value)
+                {
+                    OnCode128CharSetChanged();
+                    barcodeAttrib.GetBarcode().Code128CharSet = value; Invalidate();
+                }
+            }
+        }
+
+        /// <summary>
+        /// BackColor is stored both on the barcode and on the base Control. The barcode copy is
+        /// what gets drawn, and the base copy keeps Control's own BackColorChanged notification and
+        /// child inheritance working.
+        /// </summary>
+        [Localizable(false)]
+        [Category("Barcode")]
+        [Description("")]
+        [Browsable(true)]
+        public override Color BackColor
+        {
+            get { return barcodeAttrib.GetBarcode().BackColor; }
+            set
+            {
+                // The comparison uses the barcode's copy. If the base value were changed some
+                // other way, the two could differ, and assigning the barcode's current colour
+                // would then not update the base.
+                if(barcodeAttrib.GetBarcode().BackColor != value)
+                {
+                    // No BackColorChanged-style event from this class is raised here. Notification
+                    // comes only from base.BackColor.
+                    barcodeAttrib.GetBarcode().BackColor = value;
+                    base.BackColor = value; Invalidate();
+                }
+            }
+        }
+
+        [Localizable(false)]
+        [Category("Barcode")]
+        [Description("")]
+        [Browsable(true)]
+        public override Color ForeColor
+        {
+            get { return barcodeAttrib.GetBarcode().ForeColor; }
+            set
+            {
+                // ForeColor follows the same two-copy scheme as BackColor. The barcode's value is
+                // drawn, and the base value serves Control's change notification.
+                if(barcodeAttrib.GetBarcode().ForeColor != value)
+                {
+                    barcodeAttrib.GetBarcode().ForeColor = value;
+                    base.ForeColor = value; Invalidate();
+                }
+            }
+        }
+
+        [Localizable(false)]
+        [Category("Barcode")]
+        [Description("")]
+        [Browsable(true)]
+        public Color TextColor
+        {
+            get { return barcodeAttrib.GetBarcode().TextColor; }
+            set
+            {
+                if(barcodeAttrib.GetBarcode().TextColor != value)
+                {
+                    OnTextColorChanged();
+                    barcodeAttrib.GetBarcode().TextColor = value; Invalidate();
+                }
+            }
+        }
+
+        /// <summary>
+        /// The getter returns the barcode's Font, not base.Font, so the two stay in step only
+        /// through this setter.
+        /// </summary>
+        [Localizable(false)]
+        [Category("Barcode")]
+        [Description("")]
+        [Browsable(true)]
+        public override Font Font
+        {
+            get { return barcodeAttrib.GetBarcode().Font; }
+            set
+            {
+                // Fonts are compared by reference, so a new Font with identical settings still
+                // counts as a change, stores the new instance and repaints.
+                if(barcodeAttrib.GetBarcode().Font != value)
+                {
+                    barcodeAttrib.GetBarcode().Font = value;
+                    base.Font = value; Invalidate();
+                }
+            }
+        }
+        [Localizable(false)]
+        [Category("Barcode")]
+        [Description("")]
+        [Browsable(true)]
+        public bool Transparent
+        {
+            get { return barcodeAttrib.GetBarcode().Transparent; }
+            set
+            {
+                if(barcodeAttrib.GetBarcode().Transparent != value)
+                {
+                    OnTransparentChanged();
+                    barcodeAttrib.GetBarcode().Transparent = value; Invalidate();
+                }
+            }
+        }
+        [Localizable(false)]
+        [Category("Barcode")]
+        [Description("")]
+        [Browsable(true)]
+        public TextAlignment TextAlign
+        {
+            get { return barcodeAttrib.GetBarcode().TextAlign; }
+            set
+            {
+                if(barcodeAttrib.GetBarcode().TextAlign != value)
+                {
+                    OnTextAlignChanged();
+                    barcodeAttrib.GetBarcode().TextAlign = value; Invalidate();
+                }
+            }
+        }
+        [Localizable(false)]
+        [Category("Barcode")]
+        [Description("")]
+        [Browsable(true)]
+        public bool ShowCheck
+        {
+            get { return barcodeAttrib.GetBarcode().ShowCheck; }
+            set
+            {
+                if(barcodeAttrib.GetBarcode().ShowCheck != value)
+                {
+                    OnShowCheckChanged();
+                    barcodeAttrib.GetBarcode().ShowCheck = value; Invalidate();
+                }
+            }
+        }
+        [Localizable(false)]
+        [Category("Barcode")]
+        [Description("")]
+        [Browsable(true)]
+        public bool ShowGuard
+        {
+            get { return barcodeAttrib.GetBarcode().ShowGuard; }
+            set
+            {
+                if(barcodeAttrib.GetBarcode().ShowGuard != value)
+                {
+                    OnShowGuardChanged();
+                    barcodeAttrib.GetBarcode().ShowGuard = value; Invalidate();
+                }
+            }
+        }
+        [Localizable(false)]
+        [Category("Barcode")]
+        [Description("")]
+        [Browsable(true)]
+        public bool ShowStSt
+        {
+            get { return barcodeAttrib.GetBarcode().ShowStSt; }
+            set
+            {
+                if(barcodeAttrib.GetBarcode().ShowStSt != value)
+                {
+                    OnShowStStChanged();
+                    barcodeAttrib.GetBarcode().ShowStSt = value; Invalidate();
+                }
+            }
+        }
+        [Localizable(false)]
+        [Category("Barcode")]
+        [Description("")]
+        [Browsable(true)]
+        public bool ShowText
+        {
+            get { return barcodeAttrib.GetBarcode().ShowText; }
+            set
+            {
+                if(barcodeAttrib.GetBarcode().ShowText != value)
+                {
+                    OnShowTextChanged();
+                    barcodeAttrib.GetBarcode().ShowText = value; Invalidate();
+                }
+            }
+        }
+        [Localizable(false)]
+        [Category("Barcode")]
+        [Description("")]
+        [Browsable(true)]
+        public bool TextBottomTop
+        {
+            get { return barcodeAttrib.GetBarcode().TextBottomTop; }
+            set
+            {
+                if(barcodeAttrib.GetBarcode().TextBottomTop != value)
+                {
+                    OnTextBottomTopChanged();
+                    barcodeAttrib.GetBarcode().TextBottomTop = value; Invalidate();
+                }
+            }
+        }
+        [Localizable(false)]
+        [Category("Barcode")]
+        [Description("")]
+        [Browsable(true)]
+        public bool TxtFullIndents
+        {
+            get { return barcodeAttrib.GetBarcode().TxtFullIndents; }
+            set
+            {
+                if(barcodeAttrib.GetBarcode().TxtFullIndents != value)
+                {
+                    OnTxtFullIndentsChanged();
+                    barcodeAttrib.GetBarcode().TxtFullIndents = value; Invalidate();
+                }
+            }
+        }
+        [Localizable(false)]
+        [Category("Barcode")]
+        [Description("")]
+        [Browsable(true)]
+        public bool ShowQuietZone
+        {
+            get { return barcodeAttrib.GetBarcode().ShowQuietZone; }
+            set
+            {
+                if(barcodeAttrib.GetBarcode().ShowQuietZone != value)
+                {
+                    OnShowQuietZoneChanged();
+                    barcodeAttrib.GetBarcode().ShowQuietZone = value; Invalidate();
+                }
+            }
+        }
+        [Localizable(false)]
+        [Category("Barcode")]
+        [Description("")]
+        [Browsable(true)]
+        public bool NonPrintingToTxt
+        {
+            get { return barcodeAttrib.GetBarcode().NonPrintingToTxt; }
+            set
+            {
+                if(barcodeAttrib.GetBarcode().NonPrintingToTxt != value)
+                {
+                    OnNonPrintingToTxtChanged();
+                    barcodeAttrib.GetBarcode().NonPrintingToTxt = value; Invalidate();
+                }
+            }
+        }
+        [Localizable(false)]
+        [Category("Barcode")]
+        [Description("")]
+        [Browsable(true)]
+        public int JPEGQuality
+        {
+            get { return barcodeAttrib.GetBarcode().JpegQuality; }
+            set
+            {
+                if(barcodeAttrib.GetBarcode().JpegQuality != value)
+                {
+                    OnJpegQualityChanged();
+                    // No Invalidate follows, unlike the other setters, so a change of this value
+                    // alone does not repaint the control. The value is passed through without
+                    // range checking here.
+                    barcodeAttrib.GetBarcode().JpegQuality = value;
+                }
+            }
+        }
+        [Localizable(false)]
+        [Category("Barcode")]
+        [Description("")]
+        [Browsable(true)]
+        public bool IsBarTextOk
+        {
+            // This property is read-only and computed by the barcode object. Other setters (text,
+            // type, check settings) can change its result without any event.
+            get { return barcodeAttrib.GetBarcode().IsBarTextOk; }
+        }
+
+        [Localizable(false)]
+        [Category("Barcode")]
+        [Description("")]
+        [Browsable(true)]
+        public int MinBarcodeWidth
+        {
+            // This property is read-only and raises no change event. Callers must read it again
+            // after changing properties that affect layout.
+            get { return barcodeAttrib.GetBarcode().MinBarcodeWidth; }
+        }
+        [Localizable(false)]
+        [Category("Barcode")]
+        [Description("")]
+        [Browsable(true)]
+        public int BarWidthReduction
+        {
+            get { return barcodeAttrib.GetBarcode().BarWidthReduction; }
+            set
+            {
+                if(barcodeAttrib.GetBarcode().BarWidthReduction != value)
+                {
+                    OnBarWidthReductionChanged();
+                    barcodeAttrib.GetBarcode().BarWidthReduction = value; Invalidate();
+                }
+            }
+        }
+        [Localizable(false)]
+        [Category("Barcode")]
+        [Description("")]
+        [Browsable(true)]
+        public double Wide2NarrowRatio
+        {
+            get { return barcodeAttrib.GetBarcode().Wide2NarrowRatio; }
+            set
+            {
+                // The comparison is an exact double comparison, so any differing value, even a
+                // tiny one, counts as a change and repaints.
+                if(barcodeAttrib.GetBarcode().Wide2NarrowRatio != value)
+                {
+                    OnWide2NarrowRatioChanged();
+                    barcodeAttrib.GetBarcode().Wide2NarrowRatio = value; Invalidate();
+                }
+            }
+        }
+        #endregion
+
+        #region Barcodemethods
+        /***********************************************************
+        * DelegateBarcode Methods
+        ***********************************************************/
+        public ErrorCodes SaveToImageFile(double cx, double cy, string sFileName, int lRes, Dimensions dm)
+        {
+            // All export and measuring methods forward straight to the generator and return its
+            // ErrorCodes unchanged. This control adds no checks on sizes, resolution or file name.
+            return barcodeAttrib.SaveToImageFile(cx, cy, sFileName, lRes, dm);
+        }
+        public ErrorCodes CopyToClipboard(int cx, int cy) { return barcodeAttrib.CopyToClipboard(cx, cy); }
+        /// <summary>
+        /// The handle overload receives an HDC that belongs to the caller. The call here neither
+        /// gets nor releases it.
+        /// </summary>
+        public ErrorCodes DrawBarcodeToSize(double x, double y, double cx, double cy, Dimensions dm, IntPtr hDC)
+        {
+            return barcodeAttrib.DrawBarcodeToSize(x, y, cx, cy, dm, hDC);
+        }
+        public ErrorCodes DrawBarcodeToSize(double x, double y, double cx, double cy, Dimensions dm, Graphics gr)
+        {
+            return barcodeAttrib.DrawBarcodeToSize(x, y, cx, cy, dm, gr);
+        }
+        /// <summary>
+        /// The value of width is whatever the generator writes. Callers should check the returned
+        /// ErrorCodes before relying on it.
+        /// </summary>
+        public ErrorCodes GetBarcodeWidth(double lModule, int xRes, int yRes, Dimensions dmIn, Dimensions dmOut, out double width)
+        {
+            return barcodeAttrib.GetBarcodeWidth(lModule, xRes, yRes, dmIn, dmOut, out width);
+        }
+        public String About()
+        {
+            // The result joins four parts in fixed order: text, default path, text, default file
+            // name.
+            return StringTable.AboutText1() + RuntimeSettings.DefaultPath + StringTable.AboutText2() + RuntimeSettings.DefaultFileName;
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,53 @@
+namespace Barcode
+{
+	/// <summary>
+	/// Alongside its table, this class keeps a list of accepted start/stop characters.
+	/// </summary>
+	sealed class CodabarBarcode : BarcodeBase
+	{
+		static readonly CodabarElement[] CodabarTable;
+		static readonly char[] StartStopCharacters;
+		class CodabarElement
+		{
+			internal char Character;
+			internal byte[] Pattern;			
+			internal CodabarElement(char character, byte[] pattern)
+			{
+				Character = character;
+				Pattern = pattern;
+			}
+		}
+		public CodabarBarcode(BarcodeAttributes barcodeAttrib) : base(barcodeAttrib) {}
+		static CodabarBarcode()
+		{			
+			// Twenty rows of seven entries each, in this order: digits 0 to 9, six symbols, then A
+			// to D.
+			CodabarElement[] table = new CodabarElement[20];
+			table[0] = new CodabarElement('0', new byte[] { 0, 0, 0, 0, 0, 1, 1 });
+			table[1] = new CodabarElement('1', new byte[] { 0, 0, 0, 0, 1, 1, 0 });
+			table[2] = new CodabarElement('2', new byte[] { 0, 0, 0, 1, 0, 0, 1 });
+			table[3] = new CodabarElement('3', new byte[] { 1, 1, 0, 0, 0, 0, 0 });
+			table[4] = new CodabarElement('4', new byte[] { 0, 0, 1, 0, 0, 1, 0 });
+			table[5] = new CodabarElement('5', new byte[] { 1, 0, 0, 0, 0, 1, 0 });
+			table[6] = new CodabarElement('6', new byte[] { 0, 1, 0, 0, 0, 0, 1 });
+			table[7] = new CodabarElement('7', new byte[] { 0, 1, 0, 0, 1, 0, 0 });
+			table[8] = new CodabarElement('8', new byte[] { 0, 1, 1, 0, 0, 0, 0 });
+			table[9] = new CodabarElement('9', new byte[] { 1, 0, 0, 1, 0, 0, 0 });
+			table[10] = new CodabarElement('-', new byte[] { 0, 0, 0, 1, 1, 0, 0 });
+			table[11] = new CodabarElement('$', new byte[] { 0, 0, 1, 1, 0, 0, 0 });
+			table[12] = new CodabarElement(':', new byte[] { 1, 0, 0, 0, 1, 0, 1 });
+			table[13] = new CodabarElement('/', new byte[] { 1, 0, 1, 0, 0, 0, 1 });
+			table[14] = new CodabarElement('.', new byte[] { 1, 0, 1, 0, 1, 0, 0 });
+			table[15] = new CodabarElement('+', new byte[] { 0, 0, 1, 0, 1, 0, 1 });
+			// A to D are the only letters in the table. They are stored in upper case only, so a
+			// lower-case start or stop character must be mapped to upper case before lookup.
+			table[16] = new CodabarElement('A', new byte[] { 0, 0, 1, 1, 0, 1, 0 });
+			table[17] = new CodabarElement('B', new byte[] { 0, 1, 0, 1, 0, 0, 1 });
+			table[18] = new CodabarElement('C', new byte[] { 0, 0, 0, 1, 0, 1, 1 });
+			table[19] = new CodabarElement('D', new byte[] { 0, 0, 0, 1, 1, 1, 0 });
+			CodabarTable = table;
+			// Lists each start/stop letter in both cases, so input in either case can be accepted.
+			StartStopCharacters = new char[] {'a', 'A', 'b', 'B', 'c', 'C', 'd', 'D'};
+		}
+	} 
+}

@@ -1,0 +1,82 @@
+namespace Barcode
+{
+	class Code93Barcode : BarcodeBase
+	{
+		/// <summary>
+		/// Six widths per entry, each between 1 and 4, and each row adds up to 9. '$', '%', '/' and
+		/// '+' each appear twice, and the later copies have different widths. A lookup by character
+		/// returns the first match only, so the second copy can be reached only by index.
+		/// </summary>
+		internal static readonly Code93Element[] Code93Table = { new Code93Element('0', new byte[] { 1, 3, 1, 1, 1, 2 }),
+				     new Code93Element('1', new byte[] { 1, 1, 1, 2, 1, 3 }),
+				     new Code93Element('2', new byte[] { 1, 1, 1, 3, 1, 2 }),
+				     new Code93Element('3', new byte[] { 1, 1, 1, 4, 1, 1 }),
+				     new Code93Element('4', new byte[] { 1, 2, 1, 1, 1, 3 }),
+				     new Code93Element('5', new byte[] { 1, 2, 1, 2, 1, 2 }),
+				     new Code93Element('6', new byte[] { 1, 2, 1, 3, 1, 1 }),
+				     new Code93Element('7', new byte[] { 1, 1, 1, 1, 1, 4 }),
+				     new Code93Element('8', new byte[] { 1, 3, 1, 2, 1, 1 }),
+				     new Code93Element('9', new byte[] { 1, 4, 1, 1, 1, 1 }),
+				     new Code93Element('A', new byte[] { 2, 1, 1, 1, 1, 3 }),
+				     new Code93Element('B', new byte[] { 2, 1, 1, 2, 1, 2 }),
+				     new Code93Element('C', new byte[] { 2, 1, 1, 3, 1, 1 }),
+				     new Code93Element('D', new byte[] { 2, 2, 1, 1, 1, 2 }),
+				     new Code93Element('E', new byte[] { 2, 2, 1, 2, 1, 1 }),
+				     new Code93Element('F', new byte[] { 2, 3, 1, 1, 1, 1 }),
+				     new Code93Element('G', new byte[] { 1, 1, 2, 1, 1, 3 }),
+				     new Code93Element('H', new byte[] { 1, 1, 2, 2, 1, 2 }),
+				     new Code93Element('I', new byte[] { 1, 1, 2, 3, 1, 1 }),
+				     new Code93Element('J', new byte[] { 1, 2, 2, 1, 1, 2 }),
+				     new Code93Element('K', new byte[] { 1, 3, 2, 1, 1, 1 }),
+				     new Code93Element('L', new byte[] { 1, 1, 1, 1, 2, 3 }),
+				     new Code93Element('M', new byte[] { 1, 1, 1, 2, 2, 2 }),
+				     new Code93Element('N', new byte[] { 1, 1, 1, 3, 2, 1 }),
+				     new Code93Element('O', new byte[] { 1, 2, 1, 1, 2, 2 }),
+				     new Code93Element('P', new byte[] { 1, 3, 1, 1, 2, 1 }),
+				     new Code93Element('Q', new byte[] { 2, 1, 2, 1, 1, 2 }),
+				     new Code93Element('R', new byte[] { 2, 1, 2, 2, 1, 1 }),
+				     new Code93Element('S', new byte[] { 2, 1, 1, 1, 2, 2 }),
+				     new Code93Element('T', new byte[] { 2, 1, 1, 2, 2, 1 }),
+				     new Code93Element('U', new byte[] { 2, 2, 1, 1, 2, 1 }),
+				     new Code93Element('V', new byte[] { 2, 2, 2, 1, 1, 1 }),
+				     new Code93Element('W', new byte[] { 1, 1, 2, 1, 2, 2 }),
+				     new Code93Element('X', new byte[] { 1, 1, 2, 2, 2, 1 }),
+				     new Code93Element('Y', new byte[] { 1, 2, 2, 1, 2, 1 }),
+				     new Code93Element('Z', new byte[] { 1, 2, 3, 1, 1, 1 }),
+				     new Code93Element('-', new byte[] { 1, 2, 1, 1, 3, 1 }),
+				     new Code93Element('.', new byte[] { 3, 1, 1, 1, 1, 2 }),
+				     new Code93Element(' ', new byte[] { 3, 1, 1, 2, 1, 1 }),
+				     new Code93Element('$', new byte[] { 3, 2, 1, 1, 1, 1 }),
+				     new Code93Element('/', new byte[] { 1, 1, 2, 1, 3, 1 }),
+				     new Code93Element('+', new byte[] { 1, 1, 3, 1, 2, 1 }),
+				     new Code93Element('%', new byte[] { 2, 1, 1, 1, 3, 1 }),
+				     new Code93Element('$', new byte[] { 1, 2, 1, 2, 2, 1 }),
+				     new Code93Element('%', new byte[] { 3, 1, 2, 1, 1, 1 }),
+				     new Code93Element('/', new byte[] { 3, 1, 1, 1, 2, 1 }),
+				     new Code93Element('+', new byte[] { 1, 2, 2, 2, 1, 1 }),
+				     new Code93Element('\0',new byte[] { 1, 1, 1, 1, 4, 1 }),
+				     new Code93Element('\0',new byte[] { 1, 1, 1, 1, 4, 1 }) };
+		/// <summary>
+		/// Byte fields, so values run from 0 to 255.
+		/// </summary>
+		internal byte WidthA, WidthB;
+
+		/// <summary>
+		/// Pairs one character with its six-entry width array; the array is shared by every lookup.
+		/// </summary>
+		internal class Code93Element
+		{
+
+			internal char Character;
+			internal byte[] Pattern;
+
+			internal Code93Element(char character, byte[] pattern)
+			{
+				this.Character = character;
+				this.Pattern = pattern;
+			}
+		}
+
+		public Code93Barcode(BarcodeAttributes barcodeAttrib) : base(barcodeAttrib) {}
+	} 
+}

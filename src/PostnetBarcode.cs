@@ -1,0 +1,45 @@
+namespace Barcode
+{
+	sealed class PostnetBarcode : BarcodeBase
+	{
+		/// <summary>
+		/// Filled once by the static constructor, before any instance is built.
+		/// </summary>
+		static readonly PostnetElement[] PostnetTable;
+
+		class PostnetElement
+		{
+			internal char Character;
+			internal byte[] Pattern;
+			internal PostnetElement(char character, byte[] pattern)
+			{
+				Character = character;
+				Pattern = pattern;
+			}
+		}		
+
+		public PostnetBarcode(BarcodeAttributes barcodeAttrib) : base(barcodeAttrib) {}
+
+		/// <summary>
+		/// Twelve rows of five entries. Every digit row has exactly two entries set to 1.
+		/// </summary>
+		static PostnetBarcode()
+		{
+			PostnetElement[] table = new PostnetElement[12];
+			table[0] = new PostnetElement('0', new byte[] { 0, 0, 0, 0, 1 });
+			table[1] = new PostnetElement('1', new byte[] { 1, 0, 0, 0, 1 });
+			table[2] = new PostnetElement('2', new byte[] { 0, 1, 0, 0, 1 });
+			table[3] = new PostnetElement('3', new byte[] { 1, 1, 0, 0, 0 });
+			table[4] = new PostnetElement('4', new byte[] { 0, 0, 1, 0, 1 });
+			table[5] = new PostnetElement('5', new byte[] { 1, 0, 1, 0, 0 });
+			table[6] = new PostnetElement('6', new byte[] { 0, 1, 1, 0, 0 });
+			table[7] = new PostnetElement('7', new byte[] { 0, 0, 0, 1, 1 });
+			table[8] = new PostnetElement('8', new byte[] { 1, 0, 0, 1, 0 });
+			table[9] = new PostnetElement('9', new byte[] { 1, 0, 0, 0, 0 });
+			table[10] = new PostnetElement('-', new byte[] { 0, 0, 1, 0, 0 });
+			// 'S' and '-' sit after the digits, so index 0 to 9 still equals the digit value.
+			table[11] = new PostnetElement('S', new byte[] { 0, 0, 1, 1, 0 });
+			PostnetTable = table;
+		}
+	} 
+}
