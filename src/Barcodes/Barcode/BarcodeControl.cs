@@ -802,7 +802,7 @@ namespace Barcodes.Barcode
         {
             // The result joins four parts in fixed order: text, default path, text, default file
             // name.
-            return StringTable.AboutText1() + RuntimeSettings.DefaultPath + StringTable.AboutText2() + RuntimeSettings.DefaultFileName;
+            return StringTable.DecodeText888Len262() + RuntimeSettings.DefaultPath + StringTable.DecodeText1244Len28() + RuntimeSettings.DefaultFileName;
         }
         #endregion
     }

@@ -1,0 +1,91 @@
+using System.Collections.Generic;
+using System.Drawing;
+using Barcodes.Barcode;
+
+namespace Barcode.Tests
+{
+	/// <summary>
+	/// Paints a BarcodeControl into a bitmap and reads the bars back.
+	/// </summary>
+	static class Drawn
+	{
+		internal static BarcodeControl Control(BarcodeTypes type, string text)
+		{
+			BarcodeControl control = new BarcodeControl();
+			control.BarType = type;
+			control.BarText = text;
+			return control;
+		}
+
+		internal static Bitmap Paint(BarcodeControl control, int width, int height)
+		{
+			control.Size = new Size(width, height);
+			Bitmap bitmap = new Bitmap(width, height);
+			control.DrawToBitmap(bitmap, new Rectangle(0, 0, width, height));
+			return bitmap;
+		}
+
+		internal static bool Dark(Color color)
+		{
+			return color.R + color.G + color.B < 384;
+		}
+
+		/// <summary>
+		/// The widths of the dark and light runs along row y, from the first dark pixel to the
+		/// last.
+		/// </summary>
+		internal static List<int> Runs(Bitmap bitmap, int y)
+		{
+			List<int> runs = new List<int>();
+			bool? dark = null;
+			for (int x = 0; x < bitmap.Width; x++)
+			{
+				bool here = Dark(bitmap.GetPixel(x, y));
+				if (dark == null && !here)
+				{
+					continue;
+				}
+				if (here == dark)
+				{
+					runs[runs.Count - 1]++;
+				}
+				else
+				{
+					runs.Add(1);
+				}
+				dark = here;
+			}
+			if (dark == false)
+			{
+				runs.RemoveAt(runs.Count - 1);
+			}
+			return runs;
+		}
+
+		/// <summary>
+		/// Runs divided by the narrow module, the width of the first run.
+		/// </summary>
+		internal static List<int> Modules(Bitmap bitmap, int y, int module)
+		{
+			List<int> modules = new List<int>();
+			foreach (int run in Runs(bitmap, y))
+			{
+				modules.Add(run / module);
+			}
+			return modules;
+		}
+
+		internal static int CountDark(Bitmap bitmap, Rectangle area)
+		{
+			int count = 0;
+			for (int x = area.Left; x < area.Right; x++)
+			{
+				for (int y = area.Top; y < area.Bottom; y++)
+				{
+					count += Dark(bitmap.GetPixel(x, y)) ? 1 : 0;
+				}
+			}
+			return count;
+		}
+	}
+}
