@@ -269,6 +269,19 @@ namespace Barcode
 		}
 
 		/// <summary>
+		/// Adds a character's pattern as AddWideNarrow does, after a narrow gap when a character
+		/// stands before it.
+		/// </summary>
+		internal void AddCharacter(byte[] pattern)
+		{
+			if (Bars.Count > 0)
+			{
+				Bars.Add(LocalKindZero);
+			}
+			AddWideNarrow(pattern);
+		}
+
+		/// <summary>
 		/// Adds one element a pattern entry, each the count of modules.
 		/// </summary>
 		internal void AddModules(byte[] pattern)

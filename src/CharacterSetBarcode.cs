@@ -45,6 +45,21 @@ namespace Barcode
 					StringTable.DecodeText62Len4(), StringTable.DecodeText54Len4(), StringTable.DecodeText34Len16()
 		};
 
-       
-    }
+        /// <summary>
+        /// Code 39 Extended: each character code 0-127 as its Patterns entry of Code 39 characters.
+        /// </summary>
+        internal override bool Encode()
+        {
+            System.Text.StringBuilder symbols = new System.Text.StringBuilder();
+            foreach (char character in Attributes.DisplayText)
+            {
+                if (character > 127)
+                {
+                    return false;
+                }
+                symbols.Append(Patterns[character]);
+            }
+            return Encode(symbols.ToString(), Printable(Attributes.DisplayText));
+        }
+	} 
 }

@@ -49,5 +49,47 @@ namespace Barcode
 			// Lists each start/stop letter in both cases, so input in either case can be accepted.
 			StartStopCharacters = new char[] {'a', 'A', 'b', 'B', 'c', 'C', 'd', 'D'};
 		}
+
+		/// <summary>
+		/// Codabar: digits and - $ : / . + between start and stop characters A-D, with the optional
+		/// mod-16 check before the stop.
+		/// </summary>
+		internal override bool Encode()
+		{
+			string text = Attributes.DisplayText;
+			if (text.Length < 2 || System.Array.IndexOf(StartStopCharacters, text[0]) < 0 || System.Array.IndexOf(StartStopCharacters, text[text.Length - 1]) < 0)
+			{
+				return false;
+			}
+			string data = text.Substring(1, text.Length - 2);
+			int sum = Value(text[0]) + Value(text[text.Length - 1]);
+			foreach (char character in data)
+			{
+				int value = Value(character);
+				if (value < 0 || value > 15)
+				{
+					return false;
+				}
+				sum += value;
+			}
+			string check = Attributes.CalcCheck ? CodabarTable[(16 - sum % 16) % 16].Character.ToString() : "";
+			string shown = data + (Attributes.ShowCheckDigit ? check : "");
+			Clear(Attributes.ShowStSt ? text.Substring(0, 1) + shown + text.Substring(text.Length - 1) : shown);
+			foreach (char character in text.Substring(0, text.Length - 1) + check + text.Substring(text.Length - 1))
+			{
+				AddCharacter(CodabarTable[Value(character)].Pattern);
+			}
+			Attributes.EncodedText = text.Substring(0, text.Length - 1) + check + text.Substring(text.Length - 1);
+			return true;
+		}
+
+		/// <summary>
+		/// The character's row in CodabarTable, start and stop characters in either case; -1 when
+		/// it has none.
+		/// </summary>
+		static int Value(char character)
+		{
+			return System.Array.FindIndex(CodabarTable, element => element.Character == char.ToUpperInvariant(character));
+		}
 	} 
 }

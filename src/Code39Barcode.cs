@@ -70,5 +70,48 @@ namespace Barcode
 		internal byte CheckValue;
 
 		public Code39Barcode(BarcodeAttributes barcodeAttrib) : base(barcodeAttrib) {}
+
+		/// <summary>
+		/// Code 39: its characters between the '*' start and stop, with the optional mod-43 check.
+		/// </summary>
+		internal override bool Encode()
+		{
+			return Encode(Attributes.DisplayText, Attributes.DisplayText);
+		}
+
+		/// <summary>
+		/// Encodes symbols, each a Code 39 character, showing shown as their text.
+		/// </summary>
+		internal bool Encode(string symbols, string shown)
+		{
+			int sum = 0;
+			foreach (char symbol in symbols)
+			{
+				int value = Value(symbol);
+				if (value < 0 || symbol == '\0')
+				{
+					return false;
+				}
+				sum += value;
+			}
+			CheckValue = (byte)(sum % 43);
+			string check = Attributes.CalcCheck ? Code39Table[CheckValue].Character.ToString() : "";
+			string text = shown + (Attributes.ShowCheckDigit ? check : "");
+			Clear(Attributes.ShowStSt ? "*" + text + "*" : text);
+			foreach (char symbol in "\0" + symbols + check + "\0")
+			{
+				AddCharacter(Code39Table[Value(symbol)].Pattern);
+			}
+			Attributes.EncodedText = symbols + check;
+			return true;
+		}
+
+		/// <summary>
+		/// The character's value, its row in Code39Table; -1 when it has none.
+		/// </summary>
+		static int Value(char symbol)
+		{
+			return System.Array.FindIndex(Code39Table, element => element.Character == symbol);
+		}
 	} 
 }

@@ -41,5 +41,52 @@ namespace Barcode
 			table[11] = new PostnetElement('S', new byte[] { 0, 0, 1, 1, 0 });
 			PostnetTable = table;
 		}
+
+		/// <summary>
+		/// Code 11: digits and '-' between start/stop characters; with CalcCheck the check C, and K
+		/// too past ten characters.
+		/// </summary>
+		internal override bool Encode()
+		{
+			string text = Attributes.DisplayText;
+			if (text.Length == 0 || System.Array.Exists(text.ToCharArray(), character => Value(character) < 0 || character == 'S'))
+			{
+				return false;
+			}
+			string check = "";
+			if (Attributes.CalcCheck)
+			{
+				check = Check(text, LocalKindTen).ToString();
+				if (text.Length > LocalKindTen)
+				{
+					check += Check(text + check, LocalKindNine);
+				}
+			}
+			Clear(Attributes.ShowCheckDigit ? text + check : text);
+			foreach (char character in "S" + text + check + "S")
+			{
+				AddCharacter(PostnetTable[Value(character)].Pattern);
+			}
+			Attributes.EncodedText = text + check;
+			return true;
+		}
+
+		static int Value(char character)
+		{
+			return System.Array.FindIndex(PostnetTable, element => element.Character == character);
+		}
+
+		/// <summary>
+		/// The mod-11 check character, weights 1 to maximum from the right.
+		/// </summary>
+		static char Check(string text, int maximum)
+		{
+			int sum = 0;
+			for (int index = 0; index < text.Length; index++)
+			{
+				sum += Value(text[text.Length - 1 - index]) * (index % maximum + 1);
+			}
+			return PostnetTable[sum % 11].Character;
+		}
 	} 
 }

@@ -63,14 +63,29 @@ namespace Barcode.Tests
 		}
 
 		/// <summary>
-		/// Runs divided by the narrow module, the width of the first run.
+		/// The symbol's runs in narrow modules, a wide element three, drawn at 2 px a module.
 		/// </summary>
-		internal static List<int> Modules(Bitmap bitmap, int y, int module)
+		internal static List<int> Symbol(BarcodeControl control)
+		{
+			control.ShowText = false;
+			control.Wide2NarrowRatio = 3;
+			List<int> modules = new List<int>();
+			foreach (int run in Runs(Paint(control, 2 * control.MinBarcodeWidth, 40), 20))
+			{
+				modules.Add(run / 2);
+			}
+			return modules;
+		}
+
+		/// <summary>
+		/// Joins runs given as strings of digits, one a run.
+		/// </summary>
+		internal static List<int> Expected(params string[] parts)
 		{
 			List<int> modules = new List<int>();
-			foreach (int run in Runs(bitmap, y))
+			foreach (char run in string.Concat(parts))
 			{
-				modules.Add(run / module);
+				modules.Add(run - '0');
 			}
 			return modules;
 		}
