@@ -2,6 +2,9 @@ using System.Collections.Generic;
 using System.Drawing;
 using Barcodes.Barcode;
 
+// Controls and GDI+ drawing stay on one thread at a time.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Barcode.Tests
 {
 	/// <summary>
