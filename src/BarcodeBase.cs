@@ -293,6 +293,35 @@ namespace Barcode
 		}
 
 		/// <summary>
+		/// Adds an EAN/UPC digit from BarcodeData.CountTable: its widths in order when odd (sets A
+		/// and C), reversed when even (set B).
+		/// </summary>
+		internal void AddDigit(char digit, bool odd)
+		{
+			for (int index = 0; index < FactorFour; index++)
+			{
+				Bars.Add(BarcodeData.CountTable[(digit - '0') * FactorFour + (odd ? index : FactorThree - index)]);
+			}
+		}
+
+		/// <summary>
+		/// Adds an EAN add-on: its start, then the digits parted by separators, digit i odd when
+		/// parity[offset + i] is 1.
+		/// </summary>
+		internal void AddAddOn(string digits, byte[] parity, int offset)
+		{
+			AddModules(new byte[] { LocalKindOne, LocalKindOne, LocalKindTwo });
+			for (int index = 0; index < digits.Length; index++)
+			{
+				if (index > 0)
+				{
+					AddModules(new byte[] { LocalKindOne, LocalKindOne });
+				}
+				AddDigit(digits[index], parity[offset + index] == 1);
+			}
+		}
+
+		/// <summary>
 		/// True when every character is a digit 0-9.
 		/// </summary>
 		internal static bool IsDigits(string text)
@@ -428,7 +457,11 @@ namespace Barcode
 			int textHeight = textShown ? (int)System.Math.Ceiling(Attributes.TextFont.GetHeight(graphics)) : 0;
 			int top = Attributes.TextBottomTop ? 0 : textHeight;
 			int bottom = Attributes.TextBottomTop ? thickness - textHeight : thickness;
-			int guardBottom = textShown && Attributes.TextBottomTop ? bottom + textHeight / FactorTwo : bottom;
+			// Guard bars reach half the text's height into text below the bars, else a tenth of
+			// the bars' height below the others.
+			bool textBelow = textShown && Attributes.TextBottomTop;
+			int guardBottom = textBelow ? bottom + textHeight / FactorTwo : bottom;
+			int barBottom = textBelow || !Attributes.ShowGuard || !Bars.Contains(LocalKindFive) ? bottom : bottom - (bottom - top) / FactorTen;
 			int reduction = module * Attributes.BarWidthReduction / 100;
 			int x = left;
 			for (int index = 0; index < Bars.Count; index++)
@@ -440,8 +473,7 @@ namespace Barcode
 					bool guard = kind >= LocalKindFive && kind <= LocalKindEight && Attributes.ShowGuard;
 					bool shortBar = kind >= LocalKindNine && kind <= LocalKindTwelve;
 					int barTop = shortBar ? bottom - (int)System.Math.Round((bottom - top) * ShortBarRatio) : top;
-					int barBottom = guard ? guardBottom : bottom;
-					graphics.FillRectangle(barBrush, x, barTop, width - reduction, barBottom - barTop);
+					graphics.FillRectangle(barBrush, x, barTop, width - reduction, (guard ? guardBottom : barBottom) - barTop);
 				}
 				x += width;
 			}

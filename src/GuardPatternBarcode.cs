@@ -8,5 +8,21 @@ namespace Barcode
 		static readonly byte[] GuardBits = {1, 1, 1, 0, 0, 1, 0, 0};
 
 		public GuardPatternBarcode(BarcodeAttributes barcodeAttrib) : base(barcodeAttrib) {}
+
+		/// <summary>
+		/// The EAN-2 add-on, its parity from GuardBits by the value mod 4.
+		/// </summary>
+		internal override bool Encode()
+		{
+			string text = Attributes.DisplayText;
+			if (text.Length != 2 || !IsDigits(text))
+			{
+				return false;
+			}
+			Clear(text);
+			AddAddOn(text, GuardBits, int.Parse(text) % LocalKindFour * LocalKindTwo);
+			Attributes.EncodedText = text;
+			return true;
+		}
 	} 
 }
