@@ -189,5 +189,27 @@ namespace Barcode
 				new BarcodeTable.CodeEntry((char)127, new byte[] { 44, 29 })
 			};
 		}
-	}
+
+		/// <summary>
+		/// Code 93 Extended: each character code 0-127 by its index in Table, one or two values.
+		/// </summary>
+		internal override bool Encode()
+		{
+			System.Collections.Generic.List<int> values = new System.Collections.Generic.List<int>();
+			foreach (char character in Attributes.DisplayText)
+			{
+				if (character > 127)
+				{
+					return false;
+				}
+				byte[] pattern = Table[character].Pattern;
+				values.Add(pattern[0]);
+				if (pattern[1] != 0)
+				{
+					values.Add(pattern[1]);
+				}
+			}
+			return Encode(values, Printable(Attributes.DisplayText));
+		}
+	} 
 }

@@ -61,5 +61,5 @@ namespace Barcode
             }
             return Encode(symbols.ToString(), Printable(Attributes.DisplayText));
         }
-	} 
+    }
 }

@@ -78,5 +78,58 @@ namespace Barcode
 		}
 
 		public Code93Barcode(BarcodeAttributes barcodeAttrib) : base(barcodeAttrib) {}
+
+		/// <summary>
+		/// Code 93: its characters by their first row in Code93Table.
+		/// </summary>
+		internal override bool Encode()
+		{
+			System.Collections.Generic.List<int> values = new System.Collections.Generic.List<int>();
+			foreach (char character in Attributes.DisplayText)
+			{
+				int value = System.Array.FindIndex(Code93Table, element => element.Character == character);
+				if (value < 0 || character == '\0')
+				{
+					return false;
+				}
+				values.Add(value);
+			}
+			return Encode(values, Attributes.DisplayText);
+		}
+
+		/// <summary>
+		/// Encodes the values between the start and stop rows with the checks C (mod 47, weights
+		/// 1-20 from the right) and K (weights 1-15), kept in WidthA and WidthB, and the final bar.
+		/// </summary>
+		internal bool Encode(System.Collections.Generic.List<int> values, string shown)
+		{
+			if (values.Count == 0)
+			{
+				return false;
+			}
+			WidthA = Check(values, 20);
+			values.Add(WidthA);
+			WidthB = Check(values, 15);
+			values.Add(WidthB);
+			Clear(Attributes.ShowCheckDigit ? shown + Code93Table[WidthA].Character + Code93Table[WidthB].Character : shown);
+			AddModules(Code93Table[47].Pattern);
+			foreach (int value in values)
+			{
+				AddModules(Code93Table[value].Pattern);
+			}
+			AddModules(Code93Table[48].Pattern);
+			Bars.Add(LocalKindOne);
+			return true;
+		}
+
+		static byte Check(System.Collections.Generic.List<int> values, int maximum)
+		{
+			int sum = 0;
+			for (int index = 0; index < values.Count; index++)
+			{
+				sum += values[values.Count - 1 - index] * (index % maximum + 1);
+			}
+			return (byte)(sum % 47);
+		}
 	} 
 }

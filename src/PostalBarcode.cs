@@ -33,5 +33,40 @@ namespace Barcode
 					 1, 0, 0, 1, 0, 1, 0, 1, 0, 0
 
         };
+
+        /// <summary>
+        /// PostNet, or PlaNet with full and half bars swapped: 5, 9 or 11 digits ('-' skipped) and
+        /// the check digit that makes the sum a multiple of 10, between full frame bars. A narrow
+        /// module stands for 0.01: a bar (BarWidth) is two, a gap (BarGap) three.
+        /// </summary>
+        internal override bool Encode()
+        {
+            string digits = Attributes.DisplayText.Replace("-", "");
+            if (!IsDigits(digits) || digits.Length != LocalKindFive && digits.Length != LocalKindNine && digits.Length != LocalKindEleven)
+            {
+                return false;
+            }
+            int sum = 0;
+            foreach (char digit in digits)
+            {
+                sum += digit - '0';
+            }
+            string check = ((char)('0' + (LocalKindTen - sum % LocalKindTen) % LocalKindTen)).ToString();
+            ShortBarRatio = HalfBarHeight / FullBarHeight;
+            Clear(Attributes.ShowCheckDigit ? digits + check : digits);
+            Bars.Add(LocalKindTwo);
+            foreach (char digit in digits + check)
+            {
+                for (int index = 0; index < LocalKindFive; index++)
+                {
+                    Bars.Add(LocalKindThree);
+                    Bars.Add(DigitPatterns[(digit - '0') * LocalKindFive + index] == 1 != postPlanet ? LocalKindTwo : LocalKindTen);
+                }
+            }
+            Bars.Add(LocalKindThree);
+            Bars.Add(LocalKindTwo);
+            Attributes.EncodedText = digits + check;
+            return true;
+        }
     }
 }
