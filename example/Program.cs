@@ -22,15 +22,16 @@ namespace Example
 			barcode.BarText = args[1];
 			Console.WriteLine("IsBarTextOk: " + barcode.IsBarTextOk);
 			Console.WriteLine("MinBarcodeWidth: " + barcode.MinBarcodeWidth);
+			int width = Math.Max(2 * barcode.MinBarcodeWidth, 200);
 			if (args.Length > 2)
 			{
-				Console.WriteLine(barcode.SaveToImageFile(2 * barcode.MinBarcodeWidth, 120, args[2], 96, Dimensions.dmPixels));
+				Console.WriteLine(barcode.SaveToImageFile(width, 120, args[2], 96, Dimensions.dmPixels));
 				return 0;
 			}
 			Form form = new Form();
 			form.Text = args[0];
-			form.ClientSize = new System.Drawing.Size(2 * barcode.MinBarcodeWidth + 20, 160);
-			barcode.SetBounds(10, 10, 2 * barcode.MinBarcodeWidth, 140);
+			form.ClientSize = new System.Drawing.Size(width + 20, 160);
+			barcode.SetBounds(10, 10, width, 140);
 			form.Controls.Add(barcode);
 			Application.Run(form);
 			return 0;

@@ -43,6 +43,16 @@ namespace Barcode.Tests
 		}
 
 		[Fact]
+		public void SettingsSurviveAChangeOfType()
+		{
+			BarcodeControl control = TwelveWithoutCheck();
+			control.BarType = BarcodeTypes.Code128;
+			control.BarType = BarcodeTypes.Interl25;
+			Assert.Equal("12", control.BarText);
+			Assert.Equal(Twelve, Drawn.Runs(Drawn.Paint(control, 94, 50), 25));
+		}
+
+		[Fact]
 		public void ShowCheckShowsTheCheckDigit()
 		{
 			BarcodeControl control = Drawn.Control(BarcodeTypes.Interl25, "12");

@@ -89,6 +89,19 @@ namespace Barcode.Tests
 			Assert.Equal(Drawn.Expected("13311313", "131"), Drawn.Symbol(Drawn.Control(BarcodeTypes.MSI, "1234567")).GetRange(2 + 7 * 8, 11));
 		}
 
+		[Fact]
+		public void StartStopAndCheckCharactersShowInTheText()
+		{
+			BarcodeControl control = Drawn.Control(BarcodeTypes.Code39, "A");
+			System.Drawing.Rectangle text = new System.Drawing.Rectangle(0, 50, 300, 30);
+			control.ShowStSt = false;
+			int plain = Drawn.CountDark(Drawn.Paint(control, 300, 80), text);
+			control.ShowCheck = true;
+			int check = Drawn.CountDark(Drawn.Paint(control, 300, 80), text);
+			control.ShowStSt = true;
+			Assert.True(plain < check && check < Drawn.CountDark(Drawn.Paint(control, 300, 80), text));
+		}
+
 		[Theory]
 		[InlineData(BarcodeTypes.Industr25, "1-2")]
 		[InlineData(BarcodeTypes.Code39, "ab")]
