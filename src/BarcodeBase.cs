@@ -79,9 +79,9 @@ namespace Barcode
 		internal int LeftMargin, RightMargin;
 
 		/// <summary>
-		/// The height of a short bar against a full one.
+		/// The height of a short bar against a full one, set by the symbology that draws them.
 		/// </summary>
-		internal double ShortBarRatio = 0.5;
+		internal double ShortBarRatio;
 
 		internal Barcodes.Barcode.BarcodeTypes BarType
 		{

@@ -1,8 +1,9 @@
 namespace Barcode
 {
 	/// <summary>
-	/// Extended-character table for a barcode type built on Code93Barcode. This class adds only the
-	/// table; the constructor passes the attributes to the base unchanged.
+	/// Extended-character table for a barcode type built on Code93Barcode. This class adds the
+	/// table and the encoding through it; the constructor passes the attributes to the base
+	/// unchanged.
 	/// </summary>
 	internal class BarcodeTable : Code93Barcode
 	{

@@ -1,7 +1,8 @@
 namespace Barcode
 {
     /// <summary>
-    /// This class reuses the Code39Barcode behaviour and adds only its own pattern table.
+    /// This class reuses the Code39Barcode behaviour and adds its own pattern table, through which
+    /// it encodes.
     /// </summary>
     internal sealed class CharacterSetBarcode : Code39Barcode
     {

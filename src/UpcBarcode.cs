@@ -4,7 +4,7 @@ using Barcodes.Barcode;
 namespace Barcode
 {
 	/// <summary>
-	/// Uses only the base defaults.
+	/// EAN-8, EAN-13, UPC-A, UPC-E and the EAN-5 add-on from BarcodeData's tables.
 	/// </summary>
 	sealed class UpcBarcode : BarcodeBase
 	{
