@@ -35,14 +35,14 @@ namespace Barcode
         };
 
         /// <summary>
-        /// PostNet, or PlaNet with full and half bars swapped: 5, 9 or 11 digits ('-' skipped) and
-        /// the check digit that makes the sum a multiple of 10, between full frame bars. A narrow
-        /// module stands for 0.01: a bar (BarWidth) is two, a gap (BarGap) three.
+        /// PostNet, or PlaNet with full and half bars swapped: 5, 9 or 11 digits (PlaNet 11 or 13;
+        /// '-' skipped) and the check digit that makes the sum a multiple of 10, between full frame
+        /// bars. A narrow module stands for 0.01: a bar (BarWidth) is two, a gap (BarGap) three.
         /// </summary>
         internal override bool Encode()
         {
             string digits = Attributes.DisplayText.Replace("-", "");
-            if (!IsDigits(digits) || digits.Length != LocalKindFive && digits.Length != LocalKindNine && digits.Length != LocalKindEleven)
+            if (!IsDigits(digits) || digits.Length != LocalKindEleven && (postPlanet ? digits.Length != LocalKindThirteen : digits.Length != LocalKindFive && digits.Length != LocalKindNine))
             {
                 return false;
             }

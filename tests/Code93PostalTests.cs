@@ -55,9 +55,12 @@ namespace Barcode.Tests
 		{
 			// 12345, check 5, between frame bars
 			Assert.Equal("F" + "HHHFF" + "HHFHF" + "HHFFH" + "HFHHF" + "HFHFH" + "HFHFH" + "F", Heights(Drawn.Control(BarcodeTypes.PostNet, "12345")));
-			Assert.Equal("F" + "FFFHH" + "FFHFH" + "FFHHF" + "FHFFH" + "FHFHF" + "FHFHF" + "F", Heights(Drawn.Control(BarcodeTypes.PlaNet, "12345")));
+			// 4012345678901, check 0: PlaNet takes 13 digits
+			Assert.Equal("F" + "FHFFH" + "HHFFF" + "FFFHH" + "FFHFH" + "FFHHF" + "FHFFH" + "FHFHF" + "FHHFF" + "HFFFH" + "HFFHF" + "HFHFF" + "HHFFF" + "FFFHH" + "HHFFF" + "F", Heights(Drawn.Control(BarcodeTypes.PlaNet, "4012345678901")));
 			Assert.True(Drawn.Control(BarcodeTypes.PostNet, "12345-6789").IsBarTextOk);
 			Assert.False(Drawn.Control(BarcodeTypes.PostNet, "1234").IsBarTextOk);
+			Assert.False(Drawn.Control(BarcodeTypes.PostNet, "4012345678901").IsBarTextOk);
+			Assert.False(Drawn.Control(BarcodeTypes.PlaNet, "12345").IsBarTextOk);
 		}
 	}
 }
