@@ -84,6 +84,10 @@ namespace Barcode
 		/// </summary>
 		internal bool Encode(string symbols, string shown)
 		{
+			if (symbols.Length == 0)
+			{
+				return false;
+			}
 			int sum = 0;
 			foreach (char symbol in symbols)
 			{

@@ -17,6 +17,10 @@ namespace Barcode
 		internal override bool Encode()
 		{
 			string text = Attributes.DisplayText;
+			if (text.Length == 0)
+			{
+				return false;
+			}
 			if (Attributes.Type != BarcodeTypes.UCCEAN128)
 			{
 				int length = Attributes.Type == BarcodeTypes.SSCC18 ? 17 : 13;

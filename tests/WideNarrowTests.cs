@@ -112,5 +112,14 @@ namespace Barcode.Tests
 		{
 			Assert.False(Drawn.Control(type, text).IsBarTextOk);
 		}
+
+		[Theory]
+		[InlineData(BarcodeTypes.Code39)]
+		[InlineData(BarcodeTypes.Code39Ext)]
+		[InlineData(BarcodeTypes.UCCEAN128)]
+		public void RefusesAnEmptyText(BarcodeTypes type)
+		{
+			Assert.False(Drawn.Control(type, "").IsBarTextOk);
+		}
 	}
 }
