@@ -21,7 +21,7 @@ namespace Barcode
 		public PostnetBarcode(BarcodeAttributes barcodeAttrib) : base(barcodeAttrib) {}
 
 		/// <summary>
-		/// Twelve rows of five entries. Every digit row has exactly two entries set to 1.
+		/// Twelve rows of five entries, the Code 11 patterns: 1 is a wide element, 0 a narrow one.
 		/// </summary>
 		static PostnetBarcode()
 		{

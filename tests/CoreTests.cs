@@ -37,7 +37,10 @@ namespace Barcode.Tests
 			control.ShowText = false;
 			// 12 and its check digit 3 make 123, drawn as 0123: two pairs.
 			Assert.Equal(4 + 2 * 18 + 5 + 20, control.MinBarcodeWidth);
+			string seen = null;
+			control.BarTextChanged += (sender, arguments) => seen = control.BarText;
 			control.BarText = "1234567";
+			Assert.Equal("1234567", seen);
 			Assert.Equal(4 + 4 * 18 + 5 + 20, control.MinBarcodeWidth);
 			Assert.False(Drawn.Control(BarcodeTypes.Interl25, "12A4").IsBarTextOk);
 		}

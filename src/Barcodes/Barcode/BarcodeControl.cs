@@ -346,12 +346,12 @@ namespace Barcodes.Barcode
             {
                 if(barcodeAttrib.GetBarcode().BarText != value)
                 {
-                    // The event is raised before the new value is stored, so handlers reading
-                    // BarText still see the old text. The same order holds in every setter that
+                    // The event is raised after the new value is stored, so handlers reading
+                    // BarText see the new text. The same order holds in every setter that
                     // raises an event. Assigning an equal value raises nothing and does not
                     // repaint.
-                    OnBarTextChanged();
                     barcodeAttrib.GetBarcode().BarText = value; Invalidate();
+                    OnBarTextChanged();
                 }
             }
         }
@@ -367,11 +367,11 @@ namespace Barcodes.Barcode
             {
                 if(barcodeAttrib.GetBarcode().BarType != value)
                 {
-                    OnBarTypeChanged();
                     // Unlike the other setters, this one assigns to the generator rather than to
                     // the object GetBarcode() returns. Later GetBarcode() calls, including the
                     // getter, reflect whatever the generator does with the new type.
                     barcodeAttrib.BarType = value; Invalidate();
+                    OnBarTypeChanged();
                 }
             }
         }
@@ -387,10 +387,10 @@ namespace Barcodes.Barcode
             {
                 if(barcodeAttrib.GetBarcode().Orientation != value)
                 {
-                    OnOrientationChanged();
-                    // Handlers of OrientationChanged run before this assignment, so they read the
-                    // previous orientation.
+                    // Handlers of OrientationChanged run after this assignment, so they read the
+                    // new orientation.
                     barcodeAttrib.GetBarcode().Orientation = value ; Invalidate();
+                    OnOrientationChanged();
                 }
             }
         }
@@ -406,8 +406,8 @@ namespace Barcodes.Barcode
             {
                 if(barcodeAttrib.GetBarcode().BarAlign != value)
                 {
-                    OnBarAlignChanged();
                     barcodeAttrib.GetBarcode().BarAlign = value; Invalidate();
+                    OnBarAlignChanged();
                 }
             }
         }
@@ -423,8 +423,8 @@ namespace Barcodes.Barcode
             {
                 if(barcodeAttrib.GetBarcode().CalcCheck != value)
                 {
-                    OnCalcCheckChanged();
                     barcodeAttrib.GetBarcode().CalcCheck = value; Invalidate();
+                    OnCalcCheckChanged();
                 }
             }
         }
@@ -440,8 +440,8 @@ namespace Barcodes.Barcode
             {
                 if(barcodeAttrib.GetBarcode().Code128CharSet != value)
                 {
-                    OnCode128CharSetChanged();
                     barcodeAttrib.GetBarcode().Code128CharSet = value; Invalidate();
+                    OnCode128CharSetChanged();
                 }
             }
         }
@@ -503,8 +503,8 @@ namespace Barcodes.Barcode
             {
                 if(barcodeAttrib.GetBarcode().TextColor != value)
                 {
-                    OnTextColorChanged();
                     barcodeAttrib.GetBarcode().TextColor = value; Invalidate();
+                    OnTextColorChanged();
                 }
             }
         }
@@ -542,8 +542,8 @@ namespace Barcodes.Barcode
             {
                 if(barcodeAttrib.GetBarcode().Transparent != value)
                 {
-                    OnTransparentChanged();
                     barcodeAttrib.GetBarcode().Transparent = value; Invalidate();
+                    OnTransparentChanged();
                 }
             }
         }
@@ -558,8 +558,8 @@ namespace Barcodes.Barcode
             {
                 if(barcodeAttrib.GetBarcode().TextAlign != value)
                 {
-                    OnTextAlignChanged();
                     barcodeAttrib.GetBarcode().TextAlign = value; Invalidate();
+                    OnTextAlignChanged();
                 }
             }
         }
@@ -574,8 +574,8 @@ namespace Barcodes.Barcode
             {
                 if(barcodeAttrib.GetBarcode().ShowCheck != value)
                 {
-                    OnShowCheckChanged();
                     barcodeAttrib.GetBarcode().ShowCheck = value; Invalidate();
+                    OnShowCheckChanged();
                 }
             }
         }
@@ -590,8 +590,8 @@ namespace Barcodes.Barcode
             {
                 if(barcodeAttrib.GetBarcode().ShowGuard != value)
                 {
-                    OnShowGuardChanged();
                     barcodeAttrib.GetBarcode().ShowGuard = value; Invalidate();
+                    OnShowGuardChanged();
                 }
             }
         }
@@ -606,8 +606,8 @@ namespace Barcodes.Barcode
             {
                 if(barcodeAttrib.GetBarcode().ShowStSt != value)
                 {
-                    OnShowStStChanged();
                     barcodeAttrib.GetBarcode().ShowStSt = value; Invalidate();
+                    OnShowStStChanged();
                 }
             }
         }
@@ -622,8 +622,8 @@ namespace Barcodes.Barcode
             {
                 if(barcodeAttrib.GetBarcode().ShowText != value)
                 {
-                    OnShowTextChanged();
                     barcodeAttrib.GetBarcode().ShowText = value; Invalidate();
+                    OnShowTextChanged();
                 }
             }
         }
@@ -638,8 +638,8 @@ namespace Barcodes.Barcode
             {
                 if(barcodeAttrib.GetBarcode().TextBottomTop != value)
                 {
-                    OnTextBottomTopChanged();
                     barcodeAttrib.GetBarcode().TextBottomTop = value; Invalidate();
+                    OnTextBottomTopChanged();
                 }
             }
         }
@@ -654,8 +654,8 @@ namespace Barcodes.Barcode
             {
                 if(barcodeAttrib.GetBarcode().TxtFullIndents != value)
                 {
-                    OnTxtFullIndentsChanged();
                     barcodeAttrib.GetBarcode().TxtFullIndents = value; Invalidate();
+                    OnTxtFullIndentsChanged();
                 }
             }
         }
@@ -670,8 +670,8 @@ namespace Barcodes.Barcode
             {
                 if(barcodeAttrib.GetBarcode().ShowQuietZone != value)
                 {
-                    OnShowQuietZoneChanged();
                     barcodeAttrib.GetBarcode().ShowQuietZone = value; Invalidate();
+                    OnShowQuietZoneChanged();
                 }
             }
         }
@@ -686,8 +686,8 @@ namespace Barcodes.Barcode
             {
                 if(barcodeAttrib.GetBarcode().NonPrintingToTxt != value)
                 {
-                    OnNonPrintingToTxtChanged();
                     barcodeAttrib.GetBarcode().NonPrintingToTxt = value; Invalidate();
+                    OnNonPrintingToTxtChanged();
                 }
             }
         }
@@ -702,11 +702,11 @@ namespace Barcodes.Barcode
             {
                 if(barcodeAttrib.GetBarcode().JpegQuality != value)
                 {
-                    OnJpegQualityChanged();
                     // No Invalidate follows, unlike the other setters, so a change of this value
                     // alone does not repaint the control. The value is passed through without
                     // range checking here.
                     barcodeAttrib.GetBarcode().JpegQuality = value;
+                    OnJpegQualityChanged();
                 }
             }
         }
@@ -742,8 +742,8 @@ namespace Barcodes.Barcode
             {
                 if(barcodeAttrib.GetBarcode().BarWidthReduction != value)
                 {
-                    OnBarWidthReductionChanged();
                     barcodeAttrib.GetBarcode().BarWidthReduction = value; Invalidate();
+                    OnBarWidthReductionChanged();
                 }
             }
         }
@@ -760,8 +760,8 @@ namespace Barcodes.Barcode
                 // tiny one, counts as a change and repaints.
                 if(barcodeAttrib.GetBarcode().Wide2NarrowRatio != value)
                 {
-                    OnWide2NarrowRatioChanged();
                     barcodeAttrib.GetBarcode().Wide2NarrowRatio = value; Invalidate();
+                    OnWide2NarrowRatioChanged();
                 }
             }
         }
