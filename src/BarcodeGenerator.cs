@@ -12,13 +12,13 @@ namespace Barcode
 		Bitmap image;
 		BarcodeBase barcode;
 		/// <summary>
-		/// The barcode object is built from default attributes before RuntimeSettings.jj runs.
+		/// The barcode object is built from default attributes before
+		/// RuntimeSettings.ReadAssemblyLocation runs.
 		/// </summary>
 		public BarcodeGenerator()
 		{
-			BarcodeAttributes attributes = new BarcodeAttributes();
-			this.barcode = gn(attributes);
-			RuntimeSettings.jj();
+			this.barcode = CreateBarcode(new BarcodeAttributes());
+			RuntimeSettings.ReadAssemblyLocation();
 		}
 	} 
 }

@@ -14,7 +14,7 @@ namespace Barcode
 		/// <summary>
 		/// Builds the symbology object for attributes.Type over the same attributes.
 		/// </summary>
-		static BarcodeBase gn(BarcodeAttributes attributes)
+		static BarcodeBase CreateBarcode(BarcodeAttributes attributes)
 		{
 			switch (attributes.Type)
 			{
@@ -73,7 +73,7 @@ namespace Barcode
 			set
 			{
 				barcode.Attributes.Type = value;
-				barcode = gn(barcode.Attributes);
+				barcode = CreateBarcode(barcode.Attributes);
 			}
 		}
 

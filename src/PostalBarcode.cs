@@ -16,13 +16,13 @@ namespace Barcode
         private const double QuietZoneBottom = 0.04;
 
         // Attributes
-        private bool postPlanet;
+        private bool planet;
 
         /// <summary>
         /// The flag picks between the two bar styles of this class. It is set only here, so the
         /// style is fixed for the life of the instance.
         /// </summary>
-        public PostalBarcode(BarcodeAttributes barcodeAttrib, bool bPostPla) : base(barcodeAttrib) { postPlanet = bPostPla; }
+        public PostalBarcode(BarcodeAttributes barcodeAttrib, bool planet) : base(barcodeAttrib) { this.planet = planet; }
 
         /// <summary>
         /// This table is read by position and holds 50 entries. Its order must not change.
@@ -42,7 +42,7 @@ namespace Barcode
         internal override bool Encode()
         {
             string digits = Attributes.DisplayText.Replace("-", "");
-            if (!IsDigits(digits) || digits.Length != LocalKindEleven && (postPlanet ? digits.Length != LocalKindThirteen : digits.Length != LocalKindFive && digits.Length != LocalKindNine))
+            if (!IsDigits(digits) || digits.Length != LocalKindEleven && (planet ? digits.Length != LocalKindThirteen : digits.Length != LocalKindFive && digits.Length != LocalKindNine))
             {
                 return false;
             }
@@ -60,7 +60,7 @@ namespace Barcode
                 for (int index = 0; index < LocalKindFive; index++)
                 {
                     Bars.Add(LocalKindThree);
-                    Bars.Add(DigitPatterns[(digit - '0') * LocalKindFive + index] == 1 != postPlanet ? LocalKindTwo : LocalKindTen);
+                    Bars.Add(DigitPatterns[(digit - '0') * LocalKindFive + index] == 1 != planet ? LocalKindTwo : LocalKindTen);
                 }
             }
             Bars.Add(LocalKindThree);

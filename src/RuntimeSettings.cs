@@ -12,7 +12,7 @@ namespace Barcode
 		/// Fills DefaultPath and DefaultFileName with the folder and the file name of this
 		/// assembly.
 		/// </summary>
-		internal static void jj()
+		internal static void ReadAssemblyLocation()
 		{
 			string location = typeof(RuntimeSettings).Assembly.Location;
 			DefaultPath = System.IO.Path.GetDirectoryName(location);

@@ -20,7 +20,7 @@ namespace Barcodes.Barcode
         /// result can therefore hold an object the generator no longer returns, for example after
         /// BarType changes.
         /// </summary>
-        private readonly BarcodeGenerator barcodeAttrib;
+        private readonly BarcodeGenerator generator;
 
         /// <summary>
         /// The generator is created before SetStyle. SetStyle can lead to repaints, and OnPaint
@@ -28,7 +28,7 @@ namespace Barcodes.Barcode
         /// </summary>
         public BarcodeControl()
         {
-            this.barcodeAttrib = new BarcodeGenerator();
+            this.generator = new BarcodeGenerator();
             // Opaque means the control skips background erasing, so every pixel of the client area
             // has to come from the barcode's own Draw call. ResizeRedraw repaints the whole
             // control on resize, so the barcode is laid out again for the new size.
@@ -52,7 +52,7 @@ namespace Barcodes.Barcode
         /// </summary>
         protected override void OnPaint(PaintEventArgs pe)
         {
-            barcodeAttrib.GetBarcode().Draw(pe.Graphics, ClientRectangle, 1);
+            generator.GetBarcode().Draw(pe.Graphics, ClientRectangle, 1);
             base.OnPaint(pe);
         }
         #region Barcodeevents
@@ -341,16 +341,16 @@ namespace Barcodes.Barcode
         {
             // The getter and setter both read the barcode object that the generator currently
             // holds.
-            get { return barcodeAttrib.GetBarcode().BarText; }
+            get { return generator.GetBarcode().BarText; }
             set
             {
-                if(barcodeAttrib.GetBarcode().BarText != value)
+                if(generator.GetBarcode().BarText != value)
                 {
                     // The event is raised after the new value is stored, so handlers reading
                     // BarText see the new text. The same order holds in every setter that
                     // raises an event. Assigning an equal value raises nothing and does not
                     // repaint.
-                    barcodeAttrib.GetBarcode().BarText = value; Invalidate();
+                    generator.GetBarcode().BarText = value; Invalidate();
                     OnBarTextChanged();
                 }
             }
@@ -362,15 +362,15 @@ namespace Barcodes.Barcode
         [Browsable(true)]
         public BarcodeTypes BarType
         {
-            get { return barcodeAttrib.GetBarcode().BarType; }
+            get { return generator.GetBarcode().BarType; }
             set
             {
-                if(barcodeAttrib.GetBarcode().BarType != value)
+                if(generator.GetBarcode().BarType != value)
                 {
                     // Unlike the other setters, this one assigns to the generator rather than to
                     // the object GetBarcode() returns. Later GetBarcode() calls, including the
                     // getter, reflect whatever the generator does with the new type.
-                    barcodeAttrib.BarType = value; Invalidate();
+                    generator.BarType = value; Invalidate();
                     OnBarTypeChanged();
                 }
             }
@@ -382,14 +382,14 @@ namespace Barcodes.Barcode
         [Browsable(true)]
         public Orientations Orientation
         {
-            get { return barcodeAttrib.GetBarcode().Orientation; }
+            get { return generator.GetBarcode().Orientation; }
             set
             {
-                if(barcodeAttrib.GetBarcode().Orientation != value)
+                if(generator.GetBarcode().Orientation != value)
                 {
                     // Handlers of OrientationChanged run after this assignment, so they read the
                     // new orientation.
-                    barcodeAttrib.GetBarcode().Orientation = value ; Invalidate();
+                    generator.GetBarcode().Orientation = value ; Invalidate();
                     OnOrientationChanged();
                 }
             }
@@ -401,12 +401,12 @@ namespace Barcodes.Barcode
         [Browsable(true)]
         public BarAlignment BarAlign
         {
-            get { return barcodeAttrib.GetBarcode().BarAlign; }
+            get { return generator.GetBarcode().BarAlign; }
             set
             {
-                if(barcodeAttrib.GetBarcode().BarAlign != value)
+                if(generator.GetBarcode().BarAlign != value)
                 {
-                    barcodeAttrib.GetBarcode().BarAlign = value; Invalidate();
+                    generator.GetBarcode().BarAlign = value; Invalidate();
                     OnBarAlignChanged();
                 }
             }
@@ -418,12 +418,12 @@ namespace Barcodes.Barcode
         [Browsable(true)]
         public bool CalcCheck
         {
-            get { return barcodeAttrib.GetBarcode().CalcCheck; }
+            get { return generator.GetBarcode().CalcCheck; }
             set
             {
-                if(barcodeAttrib.GetBarcode().CalcCheck != value)
+                if(generator.GetBarcode().CalcCheck != value)
                 {
-                    barcodeAttrib.GetBarcode().CalcCheck = value; Invalidate();
+                    generator.GetBarcode().CalcCheck = value; Invalidate();
                     OnCalcCheckChanged();
                 }
             }
@@ -435,12 +435,12 @@ namespace Barcodes.Barcode
         [Browsable(true)]
         public Code128CharSets Code128CharSet
         {
-            get { return barcodeAttrib.GetBarcode().Code128CharSet; }
+            get { return generator.GetBarcode().Code128CharSet; }
             set
             {
-                if(barcodeAttrib.GetBarcode().Code128CharSet != value)
+                if(generator.GetBarcode().Code128CharSet != value)
                 {
-                    barcodeAttrib.GetBarcode().Code128CharSet = value; Invalidate();
+                    generator.GetBarcode().Code128CharSet = value; Invalidate();
                     OnCode128CharSetChanged();
                 }
             }
@@ -457,17 +457,17 @@ namespace Barcodes.Barcode
         [Browsable(true)]
         public override Color BackColor
         {
-            get { return barcodeAttrib.GetBarcode().BackColor; }
+            get { return generator.GetBarcode().BackColor; }
             set
             {
                 // The comparison uses the barcode's copy. If the base value were changed some
                 // other way, the two could differ, and assigning the barcode's current colour
                 // would then not update the base.
-                if(barcodeAttrib.GetBarcode().BackColor != value)
+                if(generator.GetBarcode().BackColor != value)
                 {
                     // No BackColorChanged-style event from this class is raised here. Notification
                     // comes only from base.BackColor.
-                    barcodeAttrib.GetBarcode().BackColor = value;
+                    generator.GetBarcode().BackColor = value;
                     base.BackColor = value; Invalidate();
                 }
             }
@@ -479,14 +479,14 @@ namespace Barcodes.Barcode
         [Browsable(true)]
         public override Color ForeColor
         {
-            get { return barcodeAttrib.GetBarcode().ForeColor; }
+            get { return generator.GetBarcode().ForeColor; }
             set
             {
                 // ForeColor follows the same two-copy scheme as BackColor. The barcode's value is
                 // drawn, and the base value serves Control's change notification.
-                if(barcodeAttrib.GetBarcode().ForeColor != value)
+                if(generator.GetBarcode().ForeColor != value)
                 {
-                    barcodeAttrib.GetBarcode().ForeColor = value;
+                    generator.GetBarcode().ForeColor = value;
                     base.ForeColor = value; Invalidate();
                 }
             }
@@ -498,12 +498,12 @@ namespace Barcodes.Barcode
         [Browsable(true)]
         public Color TextColor
         {
-            get { return barcodeAttrib.GetBarcode().TextColor; }
+            get { return generator.GetBarcode().TextColor; }
             set
             {
-                if(barcodeAttrib.GetBarcode().TextColor != value)
+                if(generator.GetBarcode().TextColor != value)
                 {
-                    barcodeAttrib.GetBarcode().TextColor = value; Invalidate();
+                    generator.GetBarcode().TextColor = value; Invalidate();
                     OnTextColorChanged();
                 }
             }
@@ -519,14 +519,14 @@ namespace Barcodes.Barcode
         [Browsable(true)]
         public override Font Font
         {
-            get { return barcodeAttrib.GetBarcode().Font; }
+            get { return generator.GetBarcode().Font; }
             set
             {
                 // Fonts are compared by reference, so a new Font with identical settings still
                 // counts as a change, stores the new instance and repaints.
-                if(barcodeAttrib.GetBarcode().Font != value)
+                if(generator.GetBarcode().Font != value)
                 {
-                    barcodeAttrib.GetBarcode().Font = value;
+                    generator.GetBarcode().Font = value;
                     base.Font = value; Invalidate();
                 }
             }
@@ -537,12 +537,12 @@ namespace Barcodes.Barcode
         [Browsable(true)]
         public bool Transparent
         {
-            get { return barcodeAttrib.GetBarcode().Transparent; }
+            get { return generator.GetBarcode().Transparent; }
             set
             {
-                if(barcodeAttrib.GetBarcode().Transparent != value)
+                if(generator.GetBarcode().Transparent != value)
                 {
-                    barcodeAttrib.GetBarcode().Transparent = value; Invalidate();
+                    generator.GetBarcode().Transparent = value; Invalidate();
                     OnTransparentChanged();
                 }
             }
@@ -553,12 +553,12 @@ namespace Barcodes.Barcode
         [Browsable(true)]
         public TextAlignment TextAlign
         {
-            get { return barcodeAttrib.GetBarcode().TextAlign; }
+            get { return generator.GetBarcode().TextAlign; }
             set
             {
-                if(barcodeAttrib.GetBarcode().TextAlign != value)
+                if(generator.GetBarcode().TextAlign != value)
                 {
-                    barcodeAttrib.GetBarcode().TextAlign = value; Invalidate();
+                    generator.GetBarcode().TextAlign = value; Invalidate();
                     OnTextAlignChanged();
                 }
             }
@@ -569,12 +569,12 @@ namespace Barcodes.Barcode
         [Browsable(true)]
         public bool ShowCheck
         {
-            get { return barcodeAttrib.GetBarcode().ShowCheck; }
+            get { return generator.GetBarcode().ShowCheck; }
             set
             {
-                if(barcodeAttrib.GetBarcode().ShowCheck != value)
+                if(generator.GetBarcode().ShowCheck != value)
                 {
-                    barcodeAttrib.GetBarcode().ShowCheck = value; Invalidate();
+                    generator.GetBarcode().ShowCheck = value; Invalidate();
                     OnShowCheckChanged();
                 }
             }
@@ -585,12 +585,12 @@ namespace Barcodes.Barcode
         [Browsable(true)]
         public bool ShowGuard
         {
-            get { return barcodeAttrib.GetBarcode().ShowGuard; }
+            get { return generator.GetBarcode().ShowGuard; }
             set
             {
-                if(barcodeAttrib.GetBarcode().ShowGuard != value)
+                if(generator.GetBarcode().ShowGuard != value)
                 {
-                    barcodeAttrib.GetBarcode().ShowGuard = value; Invalidate();
+                    generator.GetBarcode().ShowGuard = value; Invalidate();
                     OnShowGuardChanged();
                 }
             }
@@ -601,12 +601,12 @@ namespace Barcodes.Barcode
         [Browsable(true)]
         public bool ShowStSt
         {
-            get { return barcodeAttrib.GetBarcode().ShowStSt; }
+            get { return generator.GetBarcode().ShowStSt; }
             set
             {
-                if(barcodeAttrib.GetBarcode().ShowStSt != value)
+                if(generator.GetBarcode().ShowStSt != value)
                 {
-                    barcodeAttrib.GetBarcode().ShowStSt = value; Invalidate();
+                    generator.GetBarcode().ShowStSt = value; Invalidate();
                     OnShowStStChanged();
                 }
             }
@@ -617,12 +617,12 @@ namespace Barcodes.Barcode
         [Browsable(true)]
         public bool ShowText
         {
-            get { return barcodeAttrib.GetBarcode().ShowText; }
+            get { return generator.GetBarcode().ShowText; }
             set
             {
-                if(barcodeAttrib.GetBarcode().ShowText != value)
+                if(generator.GetBarcode().ShowText != value)
                 {
-                    barcodeAttrib.GetBarcode().ShowText = value; Invalidate();
+                    generator.GetBarcode().ShowText = value; Invalidate();
                     OnShowTextChanged();
                 }
             }
@@ -633,12 +633,12 @@ namespace Barcodes.Barcode
         [Browsable(true)]
         public bool TextBottomTop
         {
-            get { return barcodeAttrib.GetBarcode().TextBottomTop; }
+            get { return generator.GetBarcode().TextBottomTop; }
             set
             {
-                if(barcodeAttrib.GetBarcode().TextBottomTop != value)
+                if(generator.GetBarcode().TextBottomTop != value)
                 {
-                    barcodeAttrib.GetBarcode().TextBottomTop = value; Invalidate();
+                    generator.GetBarcode().TextBottomTop = value; Invalidate();
                     OnTextBottomTopChanged();
                 }
             }
@@ -649,12 +649,12 @@ namespace Barcodes.Barcode
         [Browsable(true)]
         public bool TxtFullIndents
         {
-            get { return barcodeAttrib.GetBarcode().TxtFullIndents; }
+            get { return generator.GetBarcode().TxtFullIndents; }
             set
             {
-                if(barcodeAttrib.GetBarcode().TxtFullIndents != value)
+                if(generator.GetBarcode().TxtFullIndents != value)
                 {
-                    barcodeAttrib.GetBarcode().TxtFullIndents = value; Invalidate();
+                    generator.GetBarcode().TxtFullIndents = value; Invalidate();
                     OnTxtFullIndentsChanged();
                 }
             }
@@ -665,12 +665,12 @@ namespace Barcodes.Barcode
         [Browsable(true)]
         public bool ShowQuietZone
         {
-            get { return barcodeAttrib.GetBarcode().ShowQuietZone; }
+            get { return generator.GetBarcode().ShowQuietZone; }
             set
             {
-                if(barcodeAttrib.GetBarcode().ShowQuietZone != value)
+                if(generator.GetBarcode().ShowQuietZone != value)
                 {
-                    barcodeAttrib.GetBarcode().ShowQuietZone = value; Invalidate();
+                    generator.GetBarcode().ShowQuietZone = value; Invalidate();
                     OnShowQuietZoneChanged();
                 }
             }
@@ -681,12 +681,12 @@ namespace Barcodes.Barcode
         [Browsable(true)]
         public bool NonPrintingToTxt
         {
-            get { return barcodeAttrib.GetBarcode().NonPrintingToTxt; }
+            get { return generator.GetBarcode().NonPrintingToTxt; }
             set
             {
-                if(barcodeAttrib.GetBarcode().NonPrintingToTxt != value)
+                if(generator.GetBarcode().NonPrintingToTxt != value)
                 {
-                    barcodeAttrib.GetBarcode().NonPrintingToTxt = value; Invalidate();
+                    generator.GetBarcode().NonPrintingToTxt = value; Invalidate();
                     OnNonPrintingToTxtChanged();
                 }
             }
@@ -697,15 +697,15 @@ namespace Barcodes.Barcode
         [Browsable(true)]
         public int JPEGQuality
         {
-            get { return barcodeAttrib.GetBarcode().JpegQuality; }
+            get { return generator.GetBarcode().JpegQuality; }
             set
             {
-                if(barcodeAttrib.GetBarcode().JpegQuality != value)
+                if(generator.GetBarcode().JpegQuality != value)
                 {
                     // No Invalidate follows, unlike the other setters, so a change of this value
                     // alone does not repaint the control. The value is passed through without
                     // range checking here.
-                    barcodeAttrib.GetBarcode().JpegQuality = value;
+                    generator.GetBarcode().JpegQuality = value;
                     OnJpegQualityChanged();
                 }
             }
@@ -718,7 +718,7 @@ namespace Barcodes.Barcode
         {
             // This property is read-only and computed by the barcode object. Other setters (text,
             // type, check settings) can change its result without any event.
-            get { return barcodeAttrib.GetBarcode().IsBarTextOk; }
+            get { return generator.GetBarcode().IsBarTextOk; }
         }
 
         [Localizable(false)]
@@ -729,7 +729,7 @@ namespace Barcodes.Barcode
         {
             // This property is read-only and raises no change event. Callers must read it again
             // after changing properties that affect layout.
-            get { return barcodeAttrib.GetBarcode().MinBarcodeWidth; }
+            get { return generator.GetBarcode().MinBarcodeWidth; }
         }
         [Localizable(false)]
         [Category("Barcode")]
@@ -737,12 +737,12 @@ namespace Barcodes.Barcode
         [Browsable(true)]
         public int BarWidthReduction
         {
-            get { return barcodeAttrib.GetBarcode().BarWidthReduction; }
+            get { return generator.GetBarcode().BarWidthReduction; }
             set
             {
-                if(barcodeAttrib.GetBarcode().BarWidthReduction != value)
+                if(generator.GetBarcode().BarWidthReduction != value)
                 {
-                    barcodeAttrib.GetBarcode().BarWidthReduction = value; Invalidate();
+                    generator.GetBarcode().BarWidthReduction = value; Invalidate();
                     OnBarWidthReductionChanged();
                 }
             }
@@ -753,14 +753,14 @@ namespace Barcodes.Barcode
         [Browsable(true)]
         public double Wide2NarrowRatio
         {
-            get { return barcodeAttrib.GetBarcode().Wide2NarrowRatio; }
+            get { return generator.GetBarcode().Wide2NarrowRatio; }
             set
             {
                 // The comparison is an exact double comparison, so any differing value, even a
                 // tiny one, counts as a change and repaints.
-                if(barcodeAttrib.GetBarcode().Wide2NarrowRatio != value)
+                if(generator.GetBarcode().Wide2NarrowRatio != value)
                 {
-                    barcodeAttrib.GetBarcode().Wide2NarrowRatio = value; Invalidate();
+                    generator.GetBarcode().Wide2NarrowRatio = value; Invalidate();
                     OnWide2NarrowRatioChanged();
                 }
             }
@@ -775,20 +775,20 @@ namespace Barcodes.Barcode
         {
             // All export and measuring methods forward straight to the generator and return its
             // ErrorCodes unchanged. This control adds no checks on sizes, resolution or file name.
-            return barcodeAttrib.SaveToImageFile(cx, cy, sFileName, lRes, dm);
+            return generator.SaveToImageFile(cx, cy, sFileName, lRes, dm);
         }
-        public ErrorCodes CopyToClipboard(int cx, int cy) { return barcodeAttrib.CopyToClipboard(cx, cy); }
+        public ErrorCodes CopyToClipboard(int cx, int cy) { return generator.CopyToClipboard(cx, cy); }
         /// <summary>
         /// The handle overload receives an HDC that belongs to the caller. The call here neither
         /// gets nor releases it.
         /// </summary>
         public ErrorCodes DrawBarcodeToSize(double x, double y, double cx, double cy, Dimensions dm, IntPtr hDC)
         {
-            return barcodeAttrib.DrawBarcodeToSize(x, y, cx, cy, dm, hDC);
+            return generator.DrawBarcodeToSize(x, y, cx, cy, dm, hDC);
         }
         public ErrorCodes DrawBarcodeToSize(double x, double y, double cx, double cy, Dimensions dm, Graphics gr)
         {
-            return barcodeAttrib.DrawBarcodeToSize(x, y, cx, cy, dm, gr);
+            return generator.DrawBarcodeToSize(x, y, cx, cy, dm, gr);
         }
         /// <summary>
         /// The value of width is whatever the generator writes. Callers should check the returned
@@ -796,7 +796,7 @@ namespace Barcodes.Barcode
         /// </summary>
         public ErrorCodes GetBarcodeWidth(double lModule, int xRes, int yRes, Dimensions dmIn, Dimensions dmOut, out double width)
         {
-            return barcodeAttrib.GetBarcodeWidth(lModule, xRes, yRes, dmIn, dmOut, out width);
+            return generator.GetBarcodeWidth(lModule, xRes, yRes, dmIn, dmOut, out width);
         }
         public String About()
         {
