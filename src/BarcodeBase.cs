@@ -22,22 +22,22 @@ namespace Barcode
 
 		bool nested;
 
-		internal const byte LocalKindTwo = 2;
-		internal const byte LocalKindZero = 0;
-		internal const byte LocalKindThree = 3;
-		internal const byte LocalKindOne = 1;
-		internal const byte LocalKindFive = 5;
-		internal const byte LocalKindFour = 4;
-		internal const byte LocalKindSeven = 7;
-		internal const byte LocalKindSix = 6;
-		internal const byte LocalKindEight = 8;
+		internal const byte TwoModules = 2;
+		internal const byte Narrow = 0;
+		internal const byte ThreeModules = 3;
+		internal const byte OneModule = 1;
+		internal const byte GuardOneModule = 5;
+		internal const byte FourModules = 4;
+		internal const byte GuardThreeModules = 7;
+		internal const byte GuardTwoModules = 6;
+		internal const byte GuardFourModules = 8;
 
-		internal const byte LocalKindNine = 9;
-		internal const byte LocalKindTen  = 10;
+		internal const byte ShortOneModule = 9;
+		internal const byte ShortTwoModules  = 10;
 
-		internal const byte LocalKindEleven = 11;
-		internal const byte LocalKindTwelve = 12;
-		internal const byte LocalKindThirteen = 13;
+		internal const byte ShortThreeModules = 11;
+		internal const byte ShortFourModules = 12;
+		internal const byte Wide = 13;
 
 		double scale;
 		System.Drawing.Rectangle bounds;
@@ -237,10 +237,10 @@ namespace Barcode
 		/// <summary>
 		/// Fills Bars, ShownText and Attributes.EncodedText from BarText, and says whether the text
 		/// fits the symbology. Bars alternate bar and space, a bar first; each element is a byte
-		/// kind: LocalKindZero a narrow module, LocalKindThirteen a wide element (Wide2NarrowRatio
-		/// modules), LocalKindOne to LocalKindFour that many modules, LocalKindFive to
-		/// LocalKindEight the same widths as guard bars that reach below the others, LocalKindNine
-		/// to LocalKindTwelve the same widths as short bars (ShortBarRatio of the height).
+		/// kind: Narrow a narrow module, Wide a wide element (Wide2NarrowRatio modules), OneModule
+		/// to FourModules that many modules, GuardOneModule to GuardFourModules the same widths as
+		/// guard bars that reach below the others, ShortOneModule to ShortFourModules the same
+		/// widths as short bars (ShortBarRatio of the height).
 		/// </summary>
 		internal virtual bool Encode()
 		{
@@ -264,7 +264,7 @@ namespace Barcode
 		{
 			foreach (byte entry in pattern)
 			{
-				Bars.Add(entry == LocalKindOne || entry == LocalKindThirteen ? LocalKindThirteen : LocalKindZero);
+				Bars.Add(entry == 1 || entry == Wide ? Wide : Narrow);
 			}
 		}
 
@@ -276,7 +276,7 @@ namespace Barcode
 		{
 			if (Bars.Count > 0)
 			{
-				Bars.Add(LocalKindZero);
+				Bars.Add(Narrow);
 			}
 			AddWideNarrow(pattern);
 		}
@@ -310,12 +310,12 @@ namespace Barcode
 		/// </summary>
 		internal void AddAddOn(string digits, byte[] parity, int offset)
 		{
-			AddModules(new byte[] { LocalKindOne, LocalKindOne, LocalKindTwo });
+			AddModules(new byte[] { OneModule, OneModule, TwoModules });
 			for (int index = 0; index < digits.Length; index++)
 			{
 				if (index > 0)
 				{
-					AddModules(new byte[] { LocalKindOne, LocalKindOne });
+					AddModules(new byte[] { OneModule, OneModule });
 				}
 				AddDigit(digits[index], parity[offset + index] == 1);
 			}
@@ -372,11 +372,11 @@ namespace Barcode
 		/// </summary>
 		double ElementModules(byte kind)
 		{
-			if (kind == LocalKindThirteen)
+			if (kind == Wide)
 			{
 				return Attributes.Wide2NarrowRatio;
 			}
-			return kind == LocalKindZero ? 1 : (kind - 1) % FactorFour + 1;
+			return kind == Narrow ? 1 : (kind - 1) % FactorFour + 1;
 		}
 
 		/// <summary>
@@ -461,7 +461,7 @@ namespace Barcode
 			// the bars' height below the others.
 			bool textBelow = textShown && Attributes.TextBottomTop;
 			int guardBottom = textBelow ? bottom + textHeight / FactorTwo : bottom;
-			int barBottom = textBelow || !Attributes.ShowGuard || !Bars.Contains(LocalKindFive) ? bottom : bottom - (bottom - top) / FactorTen;
+			int barBottom = textBelow || !Attributes.ShowGuard || !Bars.Contains(GuardOneModule) ? bottom : bottom - (bottom - top) / FactorTen;
 			int reduction = module * Attributes.BarWidthReduction / 100;
 			int x = left;
 			for (int index = 0; index < Bars.Count; index++)
@@ -470,8 +470,8 @@ namespace Barcode
 				int width = ElementWidth(kind, module);
 				if (index % 2 == 0)
 				{
-					bool guard = kind >= LocalKindFive && kind <= LocalKindEight && Attributes.ShowGuard;
-					bool shortBar = kind >= LocalKindNine && kind <= LocalKindTwelve;
+					bool guard = kind >= GuardOneModule && kind <= GuardFourModules && Attributes.ShowGuard;
+					bool shortBar = kind >= ShortOneModule && kind <= ShortFourModules;
 					int barTop = shortBar ? bottom - (int)System.Math.Round((bottom - top) * ShortBarRatio) : top;
 					graphics.FillRectangle(barBrush, x, barTop, width - reduction, (guard ? guardBottom : barBottom) - barTop);
 				}

@@ -118,7 +118,7 @@ namespace Barcode
 				AddModules(Code93Table[value].Pattern);
 			}
 			AddModules(Code93Table[48].Pattern);
-			Bars.Add(LocalKindOne);
+			Bars.Add(OneModule);
 			return true;
 		}
 

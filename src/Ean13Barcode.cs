@@ -35,9 +35,9 @@ namespace Barcode
 			AddWideNarrow(new byte[] { 1, 0 });
 			foreach (char digit in text + check)
 			{
-				for (int index = 0; index < LocalKindFour; index++)
+				for (int index = 0; index < 4; index++)
 				{
-					AddWideNarrow(ParityBits[(digit - '0') * LocalKindFour + index] == 1 ? new byte[] { 1, 0 } : new byte[] { 0, 1 });
+					AddWideNarrow(ParityBits[(digit - '0') * 4 + index] == 1 ? new byte[] { 1, 0 } : new byte[] { 0, 1 });
 				}
 			}
 			AddWideNarrow(new byte[] { 0, 1, 0 });

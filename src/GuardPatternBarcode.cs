@@ -20,7 +20,7 @@ namespace Barcode
 				return false;
 			}
 			Clear(text);
-			AddAddOn(text, GuardBits, int.Parse(text) % LocalKindFour * LocalKindTwo);
+			AddAddOn(text, GuardBits, int.Parse(text) % 4 * 2);
 			Attributes.EncodedText = text;
 			return true;
 		}

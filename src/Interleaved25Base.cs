@@ -6,8 +6,7 @@ namespace Barcode
 	class Interleaved25Base : BarcodeBase
 	{
 		/// <summary>
-		/// Every entry is 0 or 13; 13 matches LocalKindThirteen. The table holds 50 entries, ten
-		/// groups of five.
+		/// Every entry is 0 or 13; 13 matches Wide. The table holds 50 entries, ten groups of five.
 		/// </summary>
 		internal static readonly byte[] GuardTable = { 0, 0, 13, 13, 0, 13, 0, 0, 0, 13, 0,  13, 0,  0,  13, 13, 13, 0, 0, 0, 0,  0, 13, 0, 13, 13, 0,
 	 					       13, 0, 0, 0, 13, 13, 0, 0, 0, 0, 0, 13, 13, 13,
@@ -49,10 +48,10 @@ namespace Barcode
 				AddWideNarrow(new byte[] { 1, 0, 1, 0, 0, 0 });
 				foreach (char digit in digits)
 				{
-					for (int index = 0; index < LocalKindFive; index++)
+					for (int index = 0; index < 5; index++)
 					{
-						Bars.Add(GuardTable[(digit - '0') * LocalKindFive + index]);
-						Bars.Add(LocalKindZero);
+						Bars.Add(GuardTable[(digit - '0') * 5 + index]);
+						Bars.Add(Narrow);
 					}
 				}
 				AddWideNarrow(new byte[] { 1, 0, 0, 0, 1 });
@@ -66,10 +65,10 @@ namespace Barcode
 				AddWideNarrow(new byte[] { 0, 0, 0, 0 });
 				for (int pair = 0; pair < digits.Length; pair += 2)
 				{
-					for (int index = 0; index < LocalKindFive; index++)
+					for (int index = 0; index < 5; index++)
 					{
-						Bars.Add(GuardTable[(digits[pair] - '0') * LocalKindFive + index]);
-						Bars.Add(GuardTable[(digits[pair + 1] - '0') * LocalKindFive + index]);
+						Bars.Add(GuardTable[(digits[pair] - '0') * 5 + index]);
+						Bars.Add(GuardTable[(digits[pair + 1] - '0') * 5 + index]);
 					}
 				}
 				AddWideNarrow(new byte[] { 1, 0, 0 });
@@ -87,7 +86,7 @@ namespace Barcode
 			{
 				return;
 			}
-			int bearer = LocalKindTwo * module;
+			int bearer = 2 * module;
 			graphics.FillRectangle(brush, left, top, right - left, bearer);
 			graphics.FillRectangle(brush, left, bottom - bearer, right - left, bearer);
 			graphics.FillRectangle(brush, left, top, bearer, bottom - top);

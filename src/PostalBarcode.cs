@@ -42,7 +42,7 @@ namespace Barcode
         internal override bool Encode()
         {
             string digits = Attributes.DisplayText.Replace("-", "");
-            if (!IsDigits(digits) || digits.Length != LocalKindEleven && (planet ? digits.Length != LocalKindThirteen : digits.Length != LocalKindFive && digits.Length != LocalKindNine))
+            if (!IsDigits(digits) || digits.Length != 11 && (planet ? digits.Length != 13 : digits.Length != 5 && digits.Length != 9))
             {
                 return false;
             }
@@ -51,20 +51,20 @@ namespace Barcode
             {
                 sum += digit - '0';
             }
-            string check = ((char)('0' + (LocalKindTen - sum % LocalKindTen) % LocalKindTen)).ToString();
+            string check = ((char)('0' + (10 - sum % 10) % 10)).ToString();
             ShortBarRatio = HalfBarHeight / FullBarHeight;
             Clear(Attributes.ShowCheckDigit ? digits + check : digits);
-            Bars.Add(LocalKindTwo);
+            Bars.Add(TwoModules);
             foreach (char digit in digits + check)
             {
-                for (int index = 0; index < LocalKindFive; index++)
+                for (int index = 0; index < 5; index++)
                 {
-                    Bars.Add(LocalKindThree);
-                    Bars.Add(DigitPatterns[(digit - '0') * LocalKindFive + index] == 1 != planet ? LocalKindTwo : LocalKindTen);
+                    Bars.Add(ThreeModules);
+                    Bars.Add(DigitPatterns[(digit - '0') * 5 + index] == 1 != planet ? TwoModules : ShortTwoModules);
                 }
             }
-            Bars.Add(LocalKindThree);
-            Bars.Add(LocalKindTwo);
+            Bars.Add(ThreeModules);
+            Bars.Add(TwoModules);
             Attributes.EncodedText = digits + check;
             return true;
         }

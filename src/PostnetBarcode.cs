@@ -56,10 +56,10 @@ namespace Barcode
 			string check = "";
 			if (Attributes.CalcCheck)
 			{
-				check = Check(text, LocalKindTen).ToString();
-				if (text.Length > LocalKindTen)
+				check = Check(text, 10).ToString();
+				if (text.Length > 10)
 				{
-					check += Check(text + check, LocalKindNine);
+					check += Check(text + check, 9);
 				}
 			}
 			Clear(Attributes.ShowCheckDigit ? text + check : text);

@@ -17,8 +17,8 @@ namespace Barcode
 		string[] textParts;
 		int[] textModules;
 
-		static readonly byte[] EdgeGuard = { LocalKindFive, LocalKindOne, LocalKindFive };
-		static readonly byte[] CenterGuard = { LocalKindOne, LocalKindFive, LocalKindOne, LocalKindFive, LocalKindOne };
+		static readonly byte[] EdgeGuard = { GuardOneModule, OneModule, GuardOneModule };
+		static readonly byte[] CenterGuard = { OneModule, GuardOneModule, OneModule, GuardOneModule, OneModule };
 
 		/// <summary>
 		/// EAN-8, EAN-13, UPC-A, UPC-E and the EAN-5 add-on. The check digit is computed when the
@@ -35,47 +35,47 @@ namespace Barcode
 			textParts = null;
 			if (type == BarcodeTypes.EANAdd5)
 			{
-				if (text.Length != LocalKindFive)
+				if (text.Length != 5)
 				{
 					return false;
 				}
 				int sum = 0;
 				for (int index = 0; index < text.Length; index++)
 				{
-					sum += (text[index] - '0') * (index % 2 == 0 ? LocalKindThree : LocalKindNine);
+					sum += (text[index] - '0') * (index % 2 == 0 ? 3 : 9);
 				}
 				Clear(text);
-				AddAddOn(text, BarcodeData.BitTableA, sum % LocalKindTen * LocalKindSix + 1);
+				AddAddOn(text, BarcodeData.BitTableA, sum % 10 * 6 + 1);
 				Attributes.EncodedText = text;
 				return true;
 			}
-			int margin = Attributes.ShowText ? LocalKindSeven : 0;
+			int margin = Attributes.ShowText ? 7 : 0;
 			if (type == BarcodeTypes.UPCE)
 			{
-				text = text.Length == LocalKindSix ? "0" + text : text;
-				if (text.Length < LocalKindSeven || text.Length > LocalKindEight || text[0] > '1')
+				text = text.Length == 6 ? "0" + text : text;
+				if (text.Length < 7 || text.Length > 8 || text[0] > '1')
 				{
 					return false;
 				}
 				char check = CheckDigit(Expand(text));
-				if (text.Length == LocalKindEight && text[LocalKindSeven] != check)
+				if (text.Length == 8 && text[7] != check)
 				{
 					return false;
 				}
-				text = text.Substring(0, LocalKindSeven) + check;
+				text = text.Substring(0, 7) + check;
 				Clear(text);
 				LeftMargin = RightMargin = margin;
 				AddModules(EdgeGuard);
-				for (int index = 0; index < LocalKindSix; index++)
+				for (int index = 0; index < 6; index++)
 				{
-					AddDigit(text[index + 1], BarcodeData.BitTableA[(check - '0') * LocalKindSix + index] != text[0] - '0');
+					AddDigit(text[index + 1], BarcodeData.BitTableA[(check - '0') * 6 + index] != text[0] - '0');
 				}
-				AddModules(new byte[] { LocalKindOne, LocalKindFive, LocalKindOne, LocalKindFive, LocalKindOne, LocalKindFive });
-				SetText(text, new int[] { 0, 1, 1, 7, 7, 8 }, new int[] { -LocalKindSeven, -1, 3, 45, 52, 58 });
+				AddModules(new byte[] { OneModule, GuardOneModule, OneModule, GuardOneModule, OneModule, GuardOneModule });
+				SetText(text, new int[] { 0, 1, 1, 7, 7, 8 }, new int[] { -7, -1, 3, 45, 52, 58 });
 				Attributes.EncodedText = text;
 				return true;
 			}
-			int length = type == BarcodeTypes.EAN8 ? LocalKindEight : type == BarcodeTypes.UPCA ? LocalKindTwelve : LocalKindThirteen;
+			int length = type == BarcodeTypes.EAN8 ? 8 : type == BarcodeTypes.UPCA ? 12 : 13;
 			if (text.Length == length - 1)
 			{
 				text += CheckDigit(text);
@@ -91,7 +91,7 @@ namespace Barcode
 			AddModules(EdgeGuard);
 			for (int index = 0; index < half; index++)
 			{
-				AddDigit(code[first + index], first == 0 || BarcodeData.BitTableB[(code[0] - '0') * LocalKindSix + index] == 1);
+				AddDigit(code[first + index], first == 0 || BarcodeData.BitTableB[(code[0] - '0') * 6 + index] == 1);
 			}
 			AddModules(CenterGuard);
 			for (int index = 0; index < half; index++)
@@ -106,12 +106,12 @@ namespace Barcode
 			else if (type == BarcodeTypes.UPCA)
 			{
 				LeftMargin = RightMargin = margin;
-				SetText(text, new int[] { 0, 1, 1, 6, 6, 11, 11, 12 }, new int[] { -LocalKindSeven, -1, 10, 45, 50, 85, 96, 102 });
+				SetText(text, new int[] { 0, 1, 1, 6, 6, 11, 11, 12 }, new int[] { -7, -1, 10, 45, 50, 85, 96, 102 });
 			}
 			else
 			{
 				LeftMargin = margin;
-				SetText(text, new int[] { 0, 1, 1, 7, 7, 13 }, new int[] { -LocalKindSeven, -1, 3, 45, 50, 92 });
+				SetText(text, new int[] { 0, 1, 1, 7, 7, 13 }, new int[] { -7, -1, 3, 45, 50, 92 });
 			}
 			Attributes.EncodedText = code;
 			return true;
@@ -135,19 +135,19 @@ namespace Barcode
 		/// </summary>
 		static string Expand(string text)
 		{
-			string digits = text.Substring(1, LocalKindSix);
-			switch (digits[LocalKindFive])
+			string digits = text.Substring(1, 6);
+			switch (digits[5])
 			{
 				case '0':
 				case '1':
 				case '2':
-					return text[0] + digits.Substring(0, 2) + digits[LocalKindFive] + "0000" + digits.Substring(2, 3);
+					return text[0] + digits.Substring(0, 2) + digits[5] + "0000" + digits.Substring(2, 3);
 				case '3':
 					return text[0] + digits.Substring(0, 3) + "00000" + digits.Substring(3, 2);
 				case '4':
-					return text[0] + digits.Substring(0, 4) + "00000" + digits[LocalKindFour];
+					return text[0] + digits.Substring(0, 4) + "00000" + digits[4];
 				default:
-					return text[0] + digits.Substring(0, 5) + "0000" + digits[LocalKindFive];
+					return text[0] + digits.Substring(0, 5) + "0000" + digits[5];
 			}
 		}
 

@@ -139,12 +139,12 @@ namespace Barcode
 			Clear(shown);
 			foreach (int value in values)
 			{
-				for (int index = 0; index < LocalKindSix; index++)
+				for (int index = 0; index < 6; index++)
 				{
-					Bars.Add(WidthTable[value * LocalKindSix + index]);
+					Bars.Add(WidthTable[value * 6 + index]);
 				}
 			}
-			Bars.Add(LocalKindTwo);
+			Bars.Add(TwoModules);
 			Attributes.EncodedText = data;
 			return true;
 		}
