@@ -11,14 +11,14 @@ namespace Barcode
 						      1, 1, 3, 2, 1, 2, 3, 1, 1, 1, 1, 4, 1, 3, 1, 2,
 						      1, 2, 1, 3, 3, 1, 1, 2};
 		/// <summary>
-		/// BitTableA and BitTableB hold 60 entries each. At every position one table has 1 and the
+		/// UpceParity and Ean13Parity hold 60 entries each. At every position one table has 1 and the
 		/// other has 0, with the first eight entries as the only exception, where both tables are 0
 		/// and 1 respectively.
 		/// </summary>
-		internal static readonly byte[] BitTableA = { 0, 0, 0, 1, 1, 1, 0, 0, 1, 0, 1, 1, 0, 0, 1, 1, 0, 1, 0, 0, 1, 1,
+		internal static readonly byte[] UpceParity = { 0, 0, 0, 1, 1, 1, 0, 0, 1, 0, 1, 1, 0, 0, 1, 1, 0, 1, 0, 0, 1, 1,
 						       1, 0, 0, 1, 0, 0, 1, 1, 0, 1, 1, 0, 0, 1, 0, 1, 1, 1, 0, 0, 0, 1,
 					 	       0, 1, 0, 1, 0, 1, 0, 1, 1, 0, 0, 1, 1, 0, 1, 0};
-		internal static readonly byte[] BitTableB = { 1, 1, 1, 1, 1, 1, 1, 1, 0, 1, 0, 0, 1, 1, 0, 0, 1, 0, 1, 1, 0, 0,
+		internal static readonly byte[] Ean13Parity = { 1, 1, 1, 1, 1, 1, 1, 1, 0, 1, 0, 0, 1, 1, 0, 0, 1, 0, 1, 1, 0, 0,
 						       0, 1, 1, 0, 1, 1, 0, 0, 1, 0, 0, 1, 1, 0, 1, 0, 0, 0, 1, 1, 1, 0,
 						       1, 0, 1, 0, 1, 0, 1, 0, 0, 1, 1, 0, 0, 1, 0, 1};
 		/// <summary>

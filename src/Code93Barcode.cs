@@ -59,7 +59,7 @@ namespace Barcode
 		/// <summary>
 		/// Byte fields, so values run from 0 to 255.
 		/// </summary>
-		internal byte WidthA, WidthB;
+		internal byte CheckC, CheckK;
 
 		/// <summary>
 		/// Pairs one character with its six-entry width array; the array is shared by every lookup.
@@ -99,7 +99,7 @@ namespace Barcode
 
 		/// <summary>
 		/// Encodes the values between the start and stop rows with the checks C (mod 47, weights
-		/// 1-20 from the right) and K (weights 1-15), kept in WidthA and WidthB, and the final bar.
+		/// 1-20 from the right) and K (weights 1-15), kept in CheckC and CheckK, and the final bar.
 		/// </summary>
 		internal bool Encode(System.Collections.Generic.List<int> values, string shown)
 		{
@@ -107,11 +107,11 @@ namespace Barcode
 			{
 				return false;
 			}
-			WidthA = Check(values, 20);
-			values.Add(WidthA);
-			WidthB = Check(values, 15);
-			values.Add(WidthB);
-			Clear(Attributes.ShowCheckDigit ? shown + Code93Table[WidthA].Character + Code93Table[WidthB].Character : shown);
+			CheckC = Check(values, 20);
+			values.Add(CheckC);
+			CheckK = Check(values, 15);
+			values.Add(CheckK);
+			Clear(Attributes.ShowCheckDigit ? shown + Code93Table[CheckC].Character + Code93Table[CheckK].Character : shown);
 			AddModules(Code93Table[47].Pattern);
 			foreach (int value in values)
 			{

@@ -1,16 +1,16 @@
 namespace Barcode
 {
 	/// <summary>
-	/// ParityBits holds 40 zero-or-one entries.
+	/// DigitBits holds 40 zero-or-one entries.
 	/// </summary>
 	sealed class Ean13Barcode : BarcodeBase
 	{
-		static readonly byte[] ParityBits = { 0, 0, 0, 0, 0, 0, 0, 1, 0, 0, 1, 0, 0, 0, 1, 1, 0, 1, 0, 0, 0, 1, 0, 1, 0, 1, 1, 0, 0, 1, 1, 1, 1, 0, 0, 0, 1, 0, 0, 1};
+		static readonly byte[] DigitBits = { 0, 0, 0, 0, 0, 0, 0, 1, 0, 0, 1, 0, 0, 0, 1, 1, 0, 1, 0, 0, 0, 1, 0, 1, 0, 1, 1, 0, 0, 1, 1, 1, 1, 0, 0, 0, 1, 0, 0, 1};
 
 		public Ean13Barcode(BarcodeAttributes barcodeAttrib) : base(barcodeAttrib) {}
 
 		/// <summary>
-		/// MSI: each digit as its four ParityBits, a 1 a wide bar and narrow space, a 0 a narrow
+		/// MSI: each digit as its four DigitBits, a 1 a wide bar and narrow space, a 0 a narrow
 		/// bar and wide space; with CalcCheck the mod-10 check digit.
 		/// </summary>
 		internal override bool Encode()
@@ -37,7 +37,7 @@ namespace Barcode
 			{
 				for (int index = 0; index < 4; index++)
 				{
-					AddWideNarrow(ParityBits[(digit - '0') * 4 + index] == 1 ? new byte[] { 1, 0 } : new byte[] { 0, 1 });
+					AddWideNarrow(DigitBits[(digit - '0') * 4 + index] == 1 ? new byte[] { 1, 0 } : new byte[] { 0, 1 });
 				}
 			}
 			AddWideNarrow(new byte[] { 0, 1, 0 });

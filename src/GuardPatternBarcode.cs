@@ -1,16 +1,16 @@
 namespace Barcode
 {
 	/// <summary>
-	/// GuardBits holds eight 0/1 entries and is private to this class.
+	/// ParityBits holds eight 0/1 entries and is private to this class.
 	/// </summary>
 	sealed class GuardPatternBarcode : BarcodeBase
 	{
-		static readonly byte[] GuardBits = {1, 1, 1, 0, 0, 1, 0, 0};
+		static readonly byte[] ParityBits = {1, 1, 1, 0, 0, 1, 0, 0};
 
 		public GuardPatternBarcode(BarcodeAttributes barcodeAttrib) : base(barcodeAttrib) {}
 
 		/// <summary>
-		/// The EAN-2 add-on, its parity from GuardBits by the value mod 4.
+		/// The EAN-2 add-on, its parity from ParityBits by the value mod 4.
 		/// </summary>
 		internal override bool Encode()
 		{
@@ -20,7 +20,7 @@ namespace Barcode
 				return false;
 			}
 			Clear(text);
-			AddAddOn(text, GuardBits, int.Parse(text) % 4 * 2);
+			AddAddOn(text, ParityBits, int.Parse(text) % 4 * 2);
 			Attributes.EncodedText = text;
 			return true;
 		}

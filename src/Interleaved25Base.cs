@@ -8,7 +8,7 @@ namespace Barcode
 		/// <summary>
 		/// Every entry is 0 or 13; 13 matches Wide. The table holds 50 entries, ten groups of five.
 		/// </summary>
-		internal static readonly byte[] GuardTable = { 0, 0, 13, 13, 0, 13, 0, 0, 0, 13, 0,  13, 0,  0,  13, 13, 13, 0, 0, 0, 0,  0, 13, 0, 13, 13, 0,
+		internal static readonly byte[] DigitPatterns = { 0, 0, 13, 13, 0, 13, 0, 0, 0, 13, 0,  13, 0,  0,  13, 13, 13, 0, 0, 0, 0,  0, 13, 0, 13, 13, 0,
 	 					       13, 0, 0, 0, 13, 13, 0, 0, 0, 0, 0, 13, 13, 13,
 						       0, 0, 13, 0, 0, 13, 0, 13, 0 };
 		public Interleaved25Base(BarcodeAttributes barcodeAttrib) : base(barcodeAttrib) { }
@@ -50,7 +50,7 @@ namespace Barcode
 				{
 					for (int index = 0; index < 5; index++)
 					{
-						Bars.Add(GuardTable[(digit - '0') * 5 + index]);
+						Bars.Add(DigitPatterns[(digit - '0') * 5 + index]);
 						Bars.Add(Narrow);
 					}
 				}
@@ -67,8 +67,8 @@ namespace Barcode
 				{
 					for (int index = 0; index < 5; index++)
 					{
-						Bars.Add(GuardTable[(digits[pair] - '0') * 5 + index]);
-						Bars.Add(GuardTable[(digits[pair + 1] - '0') * 5 + index]);
+						Bars.Add(DigitPatterns[(digits[pair] - '0') * 5 + index]);
+						Bars.Add(DigitPatterns[(digits[pair + 1] - '0') * 5 + index]);
 					}
 				}
 				AddWideNarrow(new byte[] { 1, 0, 0 });

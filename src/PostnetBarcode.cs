@@ -5,7 +5,7 @@ namespace Barcode
 		/// <summary>
 		/// Filled once by the static constructor, before any instance is built.
 		/// </summary>
-		static readonly PostnetElement[] PostnetTable;
+		static readonly PostnetElement[] Code11Table;
 
 		class PostnetElement
 		{
@@ -39,7 +39,7 @@ namespace Barcode
 			table[10] = new PostnetElement('-', new byte[] { 0, 0, 1, 0, 0 });
 			// 'S' and '-' sit after the digits, so index 0 to 9 still equals the digit value.
 			table[11] = new PostnetElement('S', new byte[] { 0, 0, 1, 1, 0 });
-			PostnetTable = table;
+			Code11Table = table;
 		}
 
 		/// <summary>
@@ -65,7 +65,7 @@ namespace Barcode
 			Clear(Attributes.ShowCheckDigit ? text + check : text);
 			foreach (char character in "S" + text + check + "S")
 			{
-				AddCharacter(PostnetTable[Value(character)].Pattern);
+				AddCharacter(Code11Table[Value(character)].Pattern);
 			}
 			Attributes.EncodedText = text + check;
 			return true;
@@ -73,7 +73,7 @@ namespace Barcode
 
 		static int Value(char character)
 		{
-			return System.Array.FindIndex(PostnetTable, element => element.Character == character);
+			return System.Array.FindIndex(Code11Table, element => element.Character == character);
 		}
 
 		/// <summary>
@@ -86,7 +86,7 @@ namespace Barcode
 			{
 				sum += Value(text[text.Length - 1 - index]) * (index % maximum + 1);
 			}
-			return PostnetTable[sum % 11].Character;
+			return Code11Table[sum % 11].Character;
 		}
 	} 
 }

@@ -45,7 +45,7 @@ namespace Barcode
 					sum += (text[index] - '0') * (index % 2 == 0 ? 3 : 9);
 				}
 				Clear(text);
-				AddAddOn(text, BarcodeData.BitTableA, sum % 10 * 6 + 1);
+				AddAddOn(text, BarcodeData.UpceParity, sum % 10 * 6 + 1);
 				Attributes.EncodedText = text;
 				return true;
 			}
@@ -68,7 +68,7 @@ namespace Barcode
 				AddModules(EdgeGuard);
 				for (int index = 0; index < 6; index++)
 				{
-					AddDigit(text[index + 1], BarcodeData.BitTableA[(check - '0') * 6 + index] != text[0] - '0');
+					AddDigit(text[index + 1], BarcodeData.UpceParity[(check - '0') * 6 + index] != text[0] - '0');
 				}
 				AddModules(new byte[] { OneModule, GuardOneModule, OneModule, GuardOneModule, OneModule, GuardOneModule });
 				SetText(text, new int[] { 0, 1, 1, 7, 7, 8 }, new int[] { -7, -1, 3, 45, 52, 58 });
@@ -91,7 +91,7 @@ namespace Barcode
 			AddModules(EdgeGuard);
 			for (int index = 0; index < half; index++)
 			{
-				AddDigit(code[first + index], first == 0 || BarcodeData.BitTableB[(code[0] - '0') * 6 + index] == 1);
+				AddDigit(code[first + index], first == 0 || BarcodeData.Ean13Parity[(code[0] - '0') * 6 + index] == 1);
 			}
 			AddModules(CenterGuard);
 			for (int index = 0; index < half; index++)

@@ -5,7 +5,7 @@ namespace Barcode
 	class WidthPatternBase : BarcodeBase
 	{
 		/// <summary>
-		/// Entries run from 1 to 4. WidthIndex is a byte, so it can only reach the first 256
+		/// Entries run from 1 to 4. CheckValue is a byte, so it can only reach the first 256
 		/// positions of this table.
 		/// </summary>
 		internal static readonly byte[] WidthTable = { 2, 1, 2, 2, 2, 2, 2, 2, 2, 1, 2, 2, 2, 2, 2, 2, 2, 1,
@@ -48,7 +48,7 @@ namespace Barcode
 		/// <summary>
 		/// Byte range 0 to 255; going past 255 wraps to 0 under unchecked arithmetic.
 		/// </summary>
-		internal byte WidthIndex;
+		internal byte CheckValue;
 
 		public WidthPatternBase(BarcodeAttributes barcodeAttrib) : base(barcodeAttrib) {}
 
@@ -69,7 +69,7 @@ namespace Barcode
 
 		/// <summary>
 		/// Encodes data in the set given, or with C128Auto starting and switching sets for the
-		/// shortest symbol; the mod-103 check symbol's value is kept in WidthIndex.
+		/// shortest symbol; the mod-103 check symbol's value is kept in CheckValue.
 		/// </summary>
 		internal bool Encode(string data, string shown, Code128CharSets charSet)
 		{
@@ -133,8 +133,8 @@ namespace Barcode
 			{
 				sum += values[index] * index;
 			}
-			WidthIndex = (byte)(sum % 103);
-			values.Add(WidthIndex);
+			CheckValue = (byte)(sum % 103);
+			values.Add(CheckValue);
 			values.Add(Stop);
 			Clear(shown);
 			foreach (int value in values)
