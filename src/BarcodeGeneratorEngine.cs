@@ -164,7 +164,7 @@ namespace Barcode
 					case ".jpg":
 					case ".jpeg":
 						EncoderParameters parameters = new EncoderParameters(1);
-						parameters.Param[0] = new EncoderParameter(System.Drawing.Imaging.Encoder.Quality, (long)barcode.JpegQuality);
+						parameters.Param[0] = new EncoderParameter(System.Drawing.Imaging.Encoder.Quality, barcode.JpegQuality);
 						image.Save(sFileName, Array.Find(ImageCodecInfo.GetImageEncoders(), codec => codec.FormatID == ImageFormat.Jpeg.Guid), parameters);
 						break;
 					case ".emf":
