@@ -75,11 +75,12 @@ namespace Barcode
 			string check = Attributes.CalcCheck ? CodabarTable[(16 - sum % 16) % 16].Character.ToString() : "";
 			string shown = data + (Attributes.ShowCheckDigit ? check : "");
 			Clear(Attributes.ShowStSt ? text.Substring(0, 1) + shown + text.Substring(text.Length - 1) : shown);
-			foreach (char character in text.Substring(0, text.Length - 1) + check + text.Substring(text.Length - 1))
+			string encoded = text.Substring(0, text.Length - 1) + check + text.Substring(text.Length - 1);
+			foreach (char character in encoded)
 			{
 				AddCharacter(CodabarTable[Value(character)].Pattern);
 			}
-			Attributes.EncodedText = text.Substring(0, text.Length - 1) + check + text.Substring(text.Length - 1);
+			Attributes.EncodedText = encoded;
 			return true;
 		}
 
