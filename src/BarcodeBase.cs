@@ -346,6 +346,14 @@ namespace Barcode
 			{
 				sum += (digits[digits.Length - 1 - index] - '0') * (index % 2 == 0 ? FactorThree : 1);
 			}
+			return TensComplement(sum);
+		}
+
+		/// <summary>
+		/// The digit that brings sum up to a multiple of 10.
+		/// </summary>
+		internal static char TensComplement(int sum)
+		{
 			return (char)('0' + (FactorTen - sum % FactorTen) % FactorTen);
 		}
 

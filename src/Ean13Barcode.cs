@@ -29,7 +29,7 @@ namespace Barcode
 					int value = (text[text.Length - 1 - index] - '0') * (index % 2 == 0 ? 2 : 1);
 					sum += value / 10 + value % 10;
 				}
-				check = ((char)('0' + (10 - sum % 10) % 10)).ToString();
+				check = TensComplement(sum).ToString();
 			}
 			Clear(Attributes.ShowCheckDigit ? text + check : text);
 			AddWideNarrow(new byte[] { 1, 0 });

@@ -51,7 +51,7 @@ namespace Barcode
             {
                 sum += digit - '0';
             }
-            string check = ((char)('0' + (10 - sum % 10) % 10)).ToString();
+            string check = TensComplement(sum).ToString();
             ShortBarRatio = HalfBarHeight / FullBarHeight;
             Clear(Attributes.ShowCheckDigit ? digits + check : digits);
             Bars.Add(TwoModules);
