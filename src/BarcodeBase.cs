@@ -235,6 +235,15 @@ namespace Barcode
 		}
 
 		/// <summary>
+		/// Whether the bars stand upright, at 90 or 270 degrees, so that the symbol's length runs
+		/// along the height.
+		/// </summary>
+		internal bool Vertical
+		{
+			get { return Attributes.Orientation == Barcodes.Barcode.Orientations.Degrees90 || Attributes.Orientation == Barcodes.Barcode.Orientations.Degrees270; }
+		}
+
+		/// <summary>
 		/// Fills Bars, ShownText and Attributes.EncodedText from BarText, and says whether the text
 		/// fits the symbology. Bars alternate bar and space, a bar first; each element is a byte
 		/// kind: Narrow a narrow module, Wide a wide element (Wide2NarrowRatio modules), OneModule
@@ -444,9 +453,8 @@ namespace Barcode
 				return;
 			}
 			int angle = (int)Attributes.Orientation;
-			bool vertical = angle == 90 || angle == 270;
-			int length = vertical ? rectangle.Height : rectangle.Width;
-			int thickness = vertical ? rectangle.Width : rectangle.Height;
+			int length = Vertical ? rectangle.Height : rectangle.Width;
+			int thickness = Vertical ? rectangle.Width : rectangle.Height;
 			int module = multiplier * (length / TotalWidth(multiplier) + 1);
 			while (module > 0 && TotalWidth(module) > length)
 			{
@@ -488,7 +496,7 @@ namespace Barcode
 			DrawFrame(graphics, barBrush, left - SideModules(LeftMargin) * module, x + SideModules(RightMargin) * module, top, bottom, module);
 			if (textShown)
 			{
-				DrawText(graphics, left, x, Attributes.TextBottomTop ? bottom : 0, module, vertical);
+				DrawText(graphics, left, x, Attributes.TextBottomTop ? bottom : 0, module);
 			}
 			graphics.Restore(state);
 		}
@@ -503,29 +511,29 @@ namespace Barcode
 		/// <summary>
 		/// Draws ShownText between left and right, the bars' ends, with its top at top.
 		/// </summary>
-		internal virtual void DrawText(Graphics graphics, int left, int right, int top, int module, bool vertical)
+		internal virtual void DrawText(Graphics graphics, int left, int right, int top, int module)
 		{
-			DrawTextPart(graphics, ShownText, left, right, top, vertical);
+			DrawTextPart(graphics, ShownText, left, right, top);
 		}
 
 		/// <summary>
 		/// Draws text between left and right as TextAlign says; the TxtEAN alignments resolve by
 		/// orientation.
 		/// </summary>
-		internal void DrawTextPart(Graphics graphics, string text, float left, float right, float top, bool vertical)
+		internal void DrawTextPart(Graphics graphics, string text, float left, float right, float top)
 		{
 			Barcodes.Barcode.TextAlignment alignment = Attributes.TextAlignment;
 			if (alignment == Barcodes.Barcode.TextAlignment.TxtEAN1)
 			{
-				alignment = vertical ? Barcodes.Barcode.TextAlignment.TxtLeft : Barcodes.Barcode.TextAlignment.TxtCenter;
+				alignment = Vertical ? Barcodes.Barcode.TextAlignment.TxtLeft : Barcodes.Barcode.TextAlignment.TxtCenter;
 			}
 			else if (alignment == Barcodes.Barcode.TextAlignment.TxtEAN2)
 			{
-				alignment = vertical ? Barcodes.Barcode.TextAlignment.TxtRight : Barcodes.Barcode.TextAlignment.TxtCenter;
+				alignment = Vertical ? Barcodes.Barcode.TextAlignment.TxtRight : Barcodes.Barcode.TextAlignment.TxtCenter;
 			}
 			else if (alignment == Barcodes.Barcode.TextAlignment.TxtEAN3)
 			{
-				alignment = vertical ? Barcodes.Barcode.TextAlignment.TxtCenter : Barcodes.Barcode.TextAlignment.TxtLeft;
+				alignment = Vertical ? Barcodes.Barcode.TextAlignment.TxtCenter : Barcodes.Barcode.TextAlignment.TxtLeft;
 			}
 			StringFormat format = StringFormat.GenericTypographic;
 			Font font = Attributes.TextFont;

@@ -113,8 +113,7 @@ namespace Barcode
 			{
 				return ErrorCodes.EC_INVALIDDATATOENCODE;
 			}
-			int angle = (int)barcode.Orientation;
-			return barcode.TotalWidth(1) > (angle == 90 || angle == 270 ? height : width) ? ErrorCodes.EC_INVALIDSIZE : ErrorCodes.EC_OK;
+			return barcode.TotalWidth(1) > (barcode.Vertical ? height : width) ? ErrorCodes.EC_INVALIDSIZE : ErrorCodes.EC_OK;
 		}
 
 		/// <summary>
@@ -246,8 +245,7 @@ namespace Barcode
 		internal ErrorCodes GetBarcodeWidth(double lModule, int xRes, int yRes, Dimensions dmIn, Dimensions dmOut, out double width)
 		{
 			width = 0;
-			int angle = (int)barcode.Orientation;
-			int resolution = angle == 90 || angle == 270 ? yRes : xRes;
+			int resolution = barcode.Vertical ? yRes : xRes;
 			if (resolution <= 0)
 			{
 				return ErrorCodes.EC_INVALIDARG;

@@ -154,16 +154,16 @@ namespace Barcode
 		/// <summary>
 		/// Draws the text's parts as the printed layout places them.
 		/// </summary>
-		internal override void DrawText(Graphics graphics, int left, int right, int top, int module, bool vertical)
+		internal override void DrawText(Graphics graphics, int left, int right, int top, int module)
 		{
 			if (textParts == null)
 			{
-				base.DrawText(graphics, left, right, top, module, vertical);
+				base.DrawText(graphics, left, right, top, module);
 				return;
 			}
 			for (int index = 0; index < textParts.Length; index++)
 			{
-				DrawTextPart(graphics, textParts[index], left + textModules[2 * index] * module, left + textModules[2 * index + 1] * module, top, vertical);
+				DrawTextPart(graphics, textParts[index], left + textModules[2 * index] * module, left + textModules[2 * index + 1] * module, top);
 			}
 		}
 	} 
